@@ -26,7 +26,7 @@ namespace SWCharGen
             // Cleared first so that newItem stays null when the dialog is cancelled. It holds the
             // new entry only after a successful add.
             newItem = null;
-            SWCharGenCtlLib.ImageButton btn = GetCurrentButton();
+            ImageButton btn = GetCurrentButton();
 
             if (btn == btnMainBase)
             {

@@ -57,6 +57,9 @@ namespace SWCharGen
                 case "btnMainMotivations":
                     CustData.Motivations.Dirty = flag;
                     break;
+                case "btnMainSpecMot":
+                    CustData.SpecificMotivations.Dirty = flag;
+                    break;
                 case "btnMainObligations":
                     CustData.Obligations.Dirty = flag;
                     break;

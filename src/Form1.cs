@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Data;
@@ -72,8 +73,10 @@ namespace SWCharGen
             // Initialize the help webview
             webHelp.DocumentText = "";
             DescriptionProcessing.myData = AllData;
-            webHelp.Document.OpenNew(true);
-            webHelp.Document.Write(HTMLProcessing.DisplayHTML(SWCharGen.Properties.Resources.HelpText, false));
+            // Under Mono the WebBrowser has no HTML engine and Document stays null, so the help
+            // can't be shown there and these two calls are passed by.
+            webHelp.Document?.OpenNew(true);
+            webHelp.Document?.Write(HTMLProcessing.DisplayHTML(SWCharGen.Properties.Resources.HelpText, false));
 
             // Event handlers
             txtDescription.TextChanged += new EventHandler(txtDescription_TextChanged);
@@ -587,7 +590,15 @@ namespace SWCharGen
                     {
                         zip.AddDirectory(dir, dir2);
                         zip.Save(d.FileName);
-                        Process.Start(d.FileName);
+                        try
+                        {
+                            Process.Start(d.FileName);
+                        }
+                        catch (Win32Exception)
+                        {
+                            // Mono has no desktop program to hand a data file to, so opening the
+                            // new archive fails there; the export itself is done.
+                        }
                     }
                 }
             }

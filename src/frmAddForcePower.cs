@@ -8,6 +8,7 @@ namespace SWCharGen
     using System.Reflection;
     using System.Windows.Forms;
     using System.Linq;
+    using SWCharGenCtlLib;
 
     /// <summary>   Form for adding or modifying a force power.   </summary>
     ///
