@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace SWCharGen
+{
+    /// <summary>
+    /// Edits a talent's name, key and source. The other editors of items with the same three
+    /// fields derive from it and call GetItem; those with more fields add their controls below
+    /// the source and move the buttons down.
+    /// </summary>
+    public partial class frmAddTalent : Form
+    {
+        CharData myData;
+        bool OK;
+
+        public frmAddTalent()
+        {
+            InitializeComponent();
+
+            // Attached once here, because Form1 calls a Get method again on the same form when
+            // the key it returned is already used.
+            btnAdd.Click += new EventHandler(btnAdd_Click);
+            btnCancel.Click += new EventHandler(btnCancel_Click);
+        }
+
+        private void SetKey(DataItem existingItem, string newKey)
+        {
+            txtKey.ReadOnly = false;
+            btnAdd.Text = "Add";
+
+            if (existingItem != null) //We're reusing this Add form to modify an existing item
+            {
+                txtName.Text = existingItem.Name;
+
+                if (newKey.Length > 0) //If newKey is not blank, the existing item is copied under this User Data key
+                {
+                    txtKey.Text = newKey;
+                    cmbSource.SetSources(myData, "User Data", existingItem);
+                }
+                else
+                {
+                    txtKey.Text = existingItem.Key;
+                    cmbSource.SetSources(myData, existingItem.Source, existingItem);
+                    txtKey.ReadOnly = true;
+                    btnAdd.Text = "Update";
+                }
+            }
+            else
+            {
+                txtKey.Text = newKey;
+                cmbSource.SetSources(myData, "User Data", existingItem);
+            }
+        }
+
+        public Talent GetTalent(CharData myData, IWin32Window parent, string newKey = "", Talent existingTalent = null)
+        {
+            return GetItem(myData, parent, newKey, existingTalent, "Talent");
+        }
+
+        /// <summary>
+        /// Fills the name, key and source from existingItem and newKey, shows the form modally
+        /// with the title "Add or Modify " + what, and returns a new T holding the fields, or null
+        /// if the user cancelled. existingItem is never changed; its description is kept, and an
+        /// empty one becomes a heading made from the name.
+        /// </summary>
+        protected T GetItem<T>(CharData myData, IWin32Window parent, string newKey, T existingItem, string what) where T : DataItem, new()
+        {
+            this.myData = myData;
+            Text = "Add or Modify " + what;
+
+            SetKey(existingItem, newKey);
+
+            OK = false;
+            ShowDialog(parent);
+
+            // OK is set only by btnAdd_Click after name and key pass validation.
+            if (!OK)
+                return null;
+
+            T item = new T();
+            item.Name = txtName.Text;
+            item.Key = txtKey.Text;
+            cmbSource.GetSource(item);
+
+            string description = existingItem == null ? "" : existingItem.Description;
+            if (description.Length == 0)
+                item.Description = "[H4]" + item.Name + "[h4]\r\n";
+            else
+                item.Description = description;
+
+            return item;
+        }
+
+        /// <summary>
+        /// Fills grid with one row per item, tagged with it and checked when keys holds its key,
+        /// sorted by name.
+        /// </summary>
+        protected void SetChecks(DataGridView grid, IEnumerable<DataItem> items, List<string> keys)
+        {
+            grid.Rows.Clear();
+            foreach (DataItem item in items)
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells[0].Value = keys != null && keys.Contains(item.Key);
+                row.Cells[1].Value = item.Name;
+                row.Tag = item;
+            }
+            grid.Sort(grid.Columns[1], ListSortDirection.Ascending);
+        }
+
+        /// <summary>
+        /// The keys of the checked rows of grid, in the order shown.
+        /// </summary>
+        protected List<string> GetChecks(DataGridView grid)
+        {
+            List<string> keys = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (Convert.ToBoolean(row.Cells[0].Value))
+                    keys.Add(((DataItem)row.Tag).Key);
+            }
+            return keys;
+        }
+
+        /// <summary>
+        /// Commits a checkbox click at once, so that the last click before Add is read.
+        /// </summary>
+        protected void grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            ((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (txtName.Text.Length == 0)
+            {
+                MessageBox.Show("Item must have a name", "No Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (txtKey.Text.Length == 0)
+            {
+                MessageBox.Show("Item must have a key", "No Key", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            OK = true;
+            Close();
+        }
+    }
+}
