@@ -157,7 +157,7 @@ namespace SWCharGen
                     Skins.SetControlColor(dlg);
 
                     bool dlgdone = false;
-                    string key = CreateUniqueKey(new Morality());
+                    string key = CreateUniqueKey(new BaseFocus());
                     do
                     {
                         BaseFocus obj = dlg.GetFocus(AllData, this, key, (BaseFocus)item);

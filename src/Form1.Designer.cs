@@ -875,7 +875,7 @@ namespace SWCharGen
             this.Controls.Add(this.btnCurrentMove);
             this.Controls.Add(this.btnAll);
             this.Controls.Add(this.btnNone);
-            this.MinimumSize = new System.Drawing.Size(900, 600);
+            this.MinimumSize = new System.Drawing.Size(1200, 760);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Character Generator Data Editor";

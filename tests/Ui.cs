@@ -43,6 +43,19 @@ namespace SWCharGen.Tests
         }
 
         /// <summary>
+        /// Queues the answer to a file chooser: path is typed as the file name and Save or Open is
+        /// clicked. Under Mono a file chooser is a form of the internal type DialogForm.
+        /// </summary>
+        public static void File(string path)
+        {
+            steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(ff => ff.GetType().Name == "DialogForm", ff =>
+            {
+                ff.Controls.OfType<ComboBox>().First(cc => cc.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ff.Controls.OfType<Button>().First(bb => bb.Text == "Save" || bb.Text == "Open").PerformClick();
+            }));
+        }
+
+        /// <summary>
         /// Runs open, which shows a dialog, while the queued steps drive it, and returns its result.
         /// Throws what a step threw, or when a step found no form to run on.
         /// </summary>

@@ -24,7 +24,7 @@ namespace SWCharGen.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("1024, 700")]
+        [DefaultSettingValue("1200, 760")]
         public Size MainFormSize
         {
             get { return (Size)this["MainFormSize"]; }
