@@ -599,8 +599,12 @@ namespace SWCharGen
             // untouched.
             if (dirty && MessageBox.Show("Data has changed.  If you reset now, you'll loose EVERYTHING.  Are you sure?", "Data has Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
-                MyData = new CharData();
-                NewTable();
+                // Every view is loaded again from disk, as when a data set is chosen, so the
+                // unsaved changes are gone from what is shown and from what Save would write.
+                dirty = false;
+                CustDataAll = new CharData(CharData.LoadBehavior.LoadAllCustom);
+                AllData = new CharData();
+                cmbDataSet_SelectedIndexChanged(cmbDataSet, new EventArgs());
             }
         }
 

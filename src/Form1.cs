@@ -366,9 +366,9 @@ namespace SWCharGen
                                                     // files dropped from the new export do not linger.
                                                     // From here on a partial failure leaves the set only
                                                     // partly restored.
-                                                    if (Directory.Exists("DataCustom\\" + first.FileName.Replace("/", "")))
+                                                    if (Directory.Exists(Path.Combine("DataCustom", first.FileName.Replace("/", ""))))
                                                     {
-                                                        Directory.Delete("DataCustom\\" + first.FileName.Replace("/", ""), true);
+                                                        Directory.Delete(Path.Combine("DataCustom", first.FileName.Replace("/", "")), true);
                                                     }
 
                                                     foreach (ZipEntry ze in zip)
@@ -512,7 +512,7 @@ namespace SWCharGen
                 string ds = (cmbDataSet.SelectedValue as string);
                 try
                 {
-                    Directory.Delete("DataCustom\\DataSet_" + ds, true);
+                    Directory.Delete(Path.Combine("DataCustom", "DataSet_" + ds), true);
                 }
                 catch(Exception ex)
                 {
@@ -543,7 +543,7 @@ namespace SWCharGen
                 }
                 else
                 {
-                    Directory.CreateDirectory("DataCustom\\DataSet_" + MyGlobals.MakeValidFileName(name));
+                    Directory.CreateDirectory(Path.Combine("DataCustom", "DataSet_" + MyGlobals.MakeValidFileName(name)));
                 }
 
                 // The combo is rebuilt before lastDSname is set; if the cleaned folder name
@@ -568,7 +568,7 @@ namespace SWCharGen
                 // expects.
                 if (cmbDataSet.SelectedIndex != 0)
                 {
-                    dir = "DataCustom\\DataSet_" + ds;
+                    dir = Path.Combine("DataCustom", "DataSet_" + ds);
                     dir2 = "DataSet_" + ds;
                     d.Title = "Export Data Set " + ds;
                 }

@@ -42,7 +42,7 @@ namespace SWCharGen.Tests
         public void SaveThenReloadGivesTheSameItems()
         {
             CharData set = new CharData(CharData.LoadBehavior.LoadCustomOnly, "Mine");
-            Species sp = new Species { Key = "USERSPECIES1", Name = "Twi", Custom = DataItem.CustomType.Custom };
+            Species sp = new Species { Key = "USERSPECIES1", Name = "Twi", Description = "[H3]Twi[h3]\r\nLine", Custom = DataItem.CustomType.Custom };
             sp.OptionChoices.Add(new OptionChoice { Key = "USERSPECIES1CH1", Name = "Pick" });
             sp.OptionChoices[0].Options.Add(new Option { Key = "USERSPECIES1CH1OP1", Name = "Brawl" });
             sp.OptionChoices[0].Options[0].SkillModifiers.Add(new SkillModifier { Key = "BRAWL" });
@@ -56,6 +56,8 @@ namespace SWCharGen.Tests
             Assert.Equal(DataItem.CustomType.Custom, back.Custom);
             Assert.Equal("BRAWL", back.OptionChoices[0].Options[0].SkillModifiers[0].Key);
             Assert.Equal("Lethan", back.SubSpeciesList[0].Name);
+            Assert.Equal("[H3]Twi[h3]\r\nLine", back.Description);
+            Assert.Equal(back.Description, back.Clone().Description);
             Assert.Contains("Mine", again.DataSets);
 
             // Removing the last item removes the category's file.

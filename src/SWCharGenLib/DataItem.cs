@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace SWCharGenLib
@@ -18,6 +19,12 @@ namespace SWCharGenLib
         /// description.
         /// </summary>
         public enum CustomType { NotCustom, Default, Custom, Replacement, Extension, MergedCustom, Base, Modified }
+
+        /// <summary>
+        /// Line breaks in text are written as character references, so that reading the XML back
+        /// keeps "\r\n" instead of normalising it to "\n".
+        /// </summary>
+        internal static readonly XmlWriterSettings WriterSettings = new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize };
 
         public string Key { get; set; } = "";
         public string Name { get; set; } = "";
@@ -39,7 +46,10 @@ namespace SWCharGenLib
         {
             XmlSerializer xser = new XmlSerializer(GetType());
             StringWriter sw = new StringWriter();
-            xser.Serialize(sw, this);
+            using (XmlWriter xw = XmlWriter.Create(sw, WriterSettings))
+            {
+                xser.Serialize(xw, this);
+            }
             DataItem copy = (DataItem)xser.Deserialize(new StringReader(sw.ToString()));
             copy.Tag = Tag;
             return copy;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace SWCharGenLib
@@ -128,9 +129,9 @@ namespace SWCharGenLib
             else
             {
                 Directory.CreateDirectory(folder);
-                using (StreamWriter sw = new StreamWriter(path))
+                using (XmlWriter xw = XmlWriter.Create(path, DataItem.WriterSettings))
                 {
-                    Serializer.Serialize(sw, items);
+                    Serializer.Serialize(xw, items);
                 }
             }
             Dirty = false;
