@@ -43,7 +43,7 @@ namespace SWCharGen
             this.dvgFoci.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvgFoci.Size = new System.Drawing.Size(192, 150);
             this.dvgFoci.TabIndex = 3;
-            this.dvgFoci.CurrentCellDirtyStateChanged += new System.EventHandler(this.grid_CurrentCellDirtyStateChanged);
+            this.dvgFoci.CurrentCellDirtyStateChanged += new System.EventHandler(frmAddCareer.CommitCell);
             // 
             // colFocChecked
             // 
@@ -83,7 +83,7 @@ namespace SWCharGen
             this.dvgUpgrades.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvgUpgrades.Size = new System.Drawing.Size(192, 150);
             this.dvgUpgrades.TabIndex = 4;
-            this.dvgUpgrades.CurrentCellDirtyStateChanged += new System.EventHandler(this.grid_CurrentCellDirtyStateChanged);
+            this.dvgUpgrades.CurrentCellDirtyStateChanged += new System.EventHandler(frmAddCareer.CommitCell);
             // 
             // colUpgChecked
             // 

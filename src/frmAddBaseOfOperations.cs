@@ -15,14 +15,14 @@ namespace SWCharGen
 
         public BaseOfOperation GetBase(CharData myData, IWin32Window parent, string newKey = "", BaseOfOperation existingBase = null)
         {
-            SetChecks(dvgFoci, myData.BaseFoci, existingBase?.Foci);
-            SetChecks(dvgUpgrades, myData.BaseUpgrades, existingBase?.AvailableUpgrades);
+            frmAddCareer.FillChecks(dvgFoci, myData.BaseFoci, existingBase?.Foci);
+            frmAddCareer.FillChecks(dvgUpgrades, myData.BaseUpgrades, existingBase?.AvailableUpgrades);
 
             BaseOfOperation bo = GetItem(myData, parent, newKey, existingBase, "Base of Operations");
             if (bo != null)
             {
-                bo.Foci.AddRange(GetChecks(dvgFoci));
-                bo.AvailableUpgrades.AddRange(GetChecks(dvgUpgrades));
+                bo.Foci.AddRange(frmAddCareer.CheckedKeys(dvgFoci));
+                bo.AvailableUpgrades.AddRange(frmAddCareer.CheckedKeys(dvgUpgrades));
             }
             return bo;
         }

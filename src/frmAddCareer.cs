@@ -23,7 +23,7 @@ namespace SWCharGen
         /// <summary>
         /// Fills a checked grid (a checkbox column, then a name column) of the career,
         /// specialization and species editors with one row per item, tagged with the item, sorted
-        /// by name, and checks the rows whose key is in keys.
+        /// by name, and checks the rows whose key is in keys (none when keys is null).
         /// </summary>
         internal static void FillChecks(DataGridView grid, IEnumerable<DataItem> items, IEnumerable<string> keys)
         {
@@ -43,7 +43,7 @@ namespace SWCharGen
         {
             foreach (DataGridViewRow row in grid.Rows)
             {
-                row.Cells[0].Value = keys.Contains(((DataItem)row.Tag).Key);
+                row.Cells[0].Value = keys != null && keys.Contains(((DataItem)row.Tag).Key);
             }
         }
 
@@ -113,8 +113,8 @@ namespace SWCharGen
             if (existingCareer != null)
                 description = existingCareer.Description;
 
-            FillChecks(dvgSkills, myData.Skills, existingCareer == null ? new List<string>() : existingCareer.CareerSkills);
-            FillChecks(dvgSpecs, myData.Specializations, existingCareer == null ? new List<string>() : existingCareer.Specializations);
+            FillChecks(dvgSkills, myData.Skills, existingCareer?.CareerSkills);
+            FillChecks(dvgSpecs, myData.Specializations, existingCareer?.Specializations);
 
             OK = false;
             ShowDialog(parent);

@@ -38,7 +38,7 @@ namespace SWCharGen
             this.dvgSpecific.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvgSpecific.Size = new System.Drawing.Size(392, 150);
             this.dvgSpecific.TabIndex = 3;
-            this.dvgSpecific.CurrentCellDirtyStateChanged += new System.EventHandler(this.grid_CurrentCellDirtyStateChanged);
+            this.dvgSpecific.CurrentCellDirtyStateChanged += new System.EventHandler(frmAddCareer.CommitCell);
             // 
             // colChecked
             // 

@@ -15,11 +15,11 @@ namespace SWCharGen
 
         public Motivation GetMotivation(CharData myData, IWin32Window parent, string newKey = "", Motivation existingMotivation = null)
         {
-            SetChecks(dvgSpecific, myData.SpecificMotivations, existingMotivation?.SpecificMotivations);
+            frmAddCareer.FillChecks(dvgSpecific, myData.SpecificMotivations, existingMotivation?.SpecificMotivations);
 
             Motivation mot = GetItem(myData, parent, newKey, existingMotivation, "Motivation");
             if (mot != null)
-                mot.SpecificMotivations.AddRange(GetChecks(dvgSpecific));
+                mot.SpecificMotivations.AddRange(frmAddCareer.CheckedKeys(dvgSpecific));
             return mot;
         }
     }

@@ -38,7 +38,7 @@ namespace SWCharGen
             this.dvgActions.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvgActions.Size = new System.Drawing.Size(392, 150);
             this.dvgActions.TabIndex = 3;
-            this.dvgActions.CurrentCellDirtyStateChanged += new System.EventHandler(this.grid_CurrentCellDirtyStateChanged);
+            this.dvgActions.CurrentCellDirtyStateChanged += new System.EventHandler(frmAddCareer.CommitCell);
             // 
             // colChecked
             // 

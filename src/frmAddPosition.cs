@@ -15,11 +15,11 @@ namespace SWCharGen
 
         public VehPosition GetPosition(CharData myData, IWin32Window parent, string newKey = "", VehPosition existingPosition = null)
         {
-            SetChecks(dvgActions, myData.VehActions, existingPosition?.Actions);
+            frmAddCareer.FillChecks(dvgActions, myData.VehActions, existingPosition?.Actions);
 
             VehPosition pos = GetItem(myData, parent, newKey, existingPosition, "Vehicle Position");
             if (pos != null)
-                pos.Actions.AddRange(GetChecks(dvgActions));
+                pos.Actions.AddRange(frmAddCareer.CheckedKeys(dvgActions));
             return pos;
         }
     }

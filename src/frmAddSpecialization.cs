@@ -65,7 +65,7 @@ namespace SWCharGen
             if (existingSpec != null)
                 description = existingSpec.Description;
 
-            frmAddCareer.FillChecks(dvgSkills, myData.Skills, existingSpec == null ? new List<string>() : existingSpec.CareerSkills);
+            frmAddCareer.FillChecks(dvgSkills, myData.Skills, existingSpec?.CareerSkills);
 
             List<string> names = myData.Talents.Select(tt => tt.Name).OrderBy(nn => nn).ToList();
             foreach (DataGridViewComboBoxColumn col in dvgTalents.Columns)

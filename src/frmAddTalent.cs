@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace SWCharGen
@@ -91,45 +89,6 @@ namespace SWCharGen
                 item.Description = description;
 
             return item;
-        }
-
-        /// <summary>
-        /// Fills grid with one row per item, tagged with it and checked when keys holds its key,
-        /// sorted by name.
-        /// </summary>
-        protected void SetChecks(DataGridView grid, IEnumerable<DataItem> items, List<string> keys)
-        {
-            grid.Rows.Clear();
-            foreach (DataItem item in items)
-            {
-                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                row.Cells[0].Value = keys != null && keys.Contains(item.Key);
-                row.Cells[1].Value = item.Name;
-                row.Tag = item;
-            }
-            grid.Sort(grid.Columns[1], ListSortDirection.Ascending);
-        }
-
-        /// <summary>
-        /// The keys of the checked rows of grid, in the order shown.
-        /// </summary>
-        protected List<string> GetChecks(DataGridView grid)
-        {
-            List<string> keys = new List<string>();
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                if (Convert.ToBoolean(row.Cells[0].Value))
-                    keys.Add(((DataItem)row.Tag).Key);
-            }
-            return keys;
-        }
-
-        /// <summary>
-        /// Commits a checkbox click at once, so that the last click before Add is read.
-        /// </summary>
-        protected void grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            ((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         void btnCancel_Click(object sender, EventArgs e)

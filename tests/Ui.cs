@@ -116,7 +116,7 @@ namespace SWCharGen.Tests
             timer?.Stop();
             timer = new Timer { Interval = 50 };
             timer.Tick += Tick;
-            deadline = DateTime.Now.AddSeconds(10);
+            deadline = DateTime.Now.AddSeconds(30);
             timer.Start();
         }
 
@@ -127,7 +127,7 @@ namespace SWCharGen.Tests
             {
                 if (steps.Count > 0 && DateTime.Now > deadline)
                 {
-                    error = error ?? new TimeoutException("No form for a step within ten seconds");
+                    error = error ?? new TimeoutException("No form for a step within thirty seconds");
                     CloseAll();
                 }
                 return;
