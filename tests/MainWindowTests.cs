@@ -146,6 +146,20 @@ namespace SWCharGen.Tests
             Assert.Equal("[H3]Grit[h3]\r\nMore grit.", Ui.Field<TextBox>(again, "txtDescription").Text);
         }
         [Fact]
+        public void DescriptionEditOfASavedCustomItemIsSaved()
+        {
+            SaveCustom("", cc => cc.SpecificMotivations.Add(new SpecificMotivation { Key = "USERSPEC1", Name = "Revenge", Custom = DataItem.CustomType.Custom }));
+            Form1 f = Start();
+            Select(f, "btnMainSpecMot", "USERSPEC1");
+            Ui.Field<TextBox>(f, "txtDescription").Text = "Get even.";
+            Ui.Click(f, "btnSave");
+
+            Form1 again = Start();
+            Select(again, "btnMainSpecMot", "USERSPEC1");
+            Assert.Equal("Get even.", Ui.Field<TextBox>(again, "txtDescription").Text);
+        }
+
+        [Fact]
         public void AddModifyAndCopyGoThroughTheCategoryEditor()
         {
             Form1 f = Start();
