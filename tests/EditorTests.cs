@@ -112,7 +112,7 @@ namespace SWCharGen.Tests
                 Ui.Click(cats, "btnAdd");
                 Ui.Click(Ui.Field<ctlMods>(ff, "modMod"), "btnAdd");
                 ctlInnateWeapons weapons = Ui.Field<ctlInnateWeapons>(ff, "ctlInnateWeapons1");
-                Ui.Pick(Ui.Field<ComboBox>(weapons, "cmbWeapon"), "Blaster Pistol");
+                Ui.Pick(Ui.Field<ComboBox>(weapons, "cmbItem"), "Blaster Pistol");
                 Ui.Click(weapons, "btnAdd");
                 Ui.Click(ff, "btnAdd");
             });
@@ -184,7 +184,7 @@ namespace SWCharGen.Tests
                 Ui.Field<NumericUpDown>(dice, "nudBoost").Value = 1;
                 Ui.Click(dice, "btnAdd");
                 ctlInnateSkills skills = Ui.Field<ctlInnateSkills>(ff, "ctlInnateSkills1");
-                Ui.Pick(Ui.Field<ComboBox>(skills, "cmbSkill"), "Brawl");
+                Ui.Pick(Ui.Field<ComboBox>(skills, "cmbItem"), "Brawl");
                 Ui.Click(skills, "btnAdd");
                 Ui.Click(ff, "btnAdd");
             });

@@ -85,8 +85,8 @@ namespace SWCharGen.Tests
             {
                 Assert.Equal("Update", Ui.Field<ImageButton>(ff, "btnAdd").Text);
                 ctlInnateWeapons weapons = Ui.Field<ctlInnateWeapons>(ff, "ctlWeapons");
-                Assert.Equal("Light Laser Cannon", Ui.Field<ListBox>(weapons, "lstWeapons").Items[0].ToString());
-                Ui.Pick(Ui.Field<ComboBox>(weapons, "cmbWeapon"), "Blaster Pistol");
+                Assert.Equal("Light Laser Cannon", Ui.Field<ListBox>(weapons, "lstItems").Items[0].ToString());
+                Ui.Pick(Ui.Field<ComboBox>(weapons, "cmbItem"), "Blaster Pistol");
                 Ui.Click(weapons, "btnAdd");
                 Ui.Click(ff, "btnAdd");
             });

@@ -78,7 +78,12 @@ namespace SWCharGen.Tests
         /// </summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+            Type type = owner.GetType();
+            FieldInfo field;
+            // A private field of a base class is found only on that class.
+            while ((field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) == null)
+                type = type.BaseType;
+            return (T)field.GetValue(owner);
         }
 
         /// <summary>
