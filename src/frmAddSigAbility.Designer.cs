@@ -170,7 +170,7 @@ namespace SWCharGen {
             this.shaTalents.ShapeType = SWCharGen.ShapeControl.Shapes.rectangle;
             this.shaTalents.Size = new System.Drawing.Size(784, 376);
             this.shaTalents.TabIndex = 0;
-            this.shaTalents.Text = "";
+            this.shaTalents.Text = "shapeControl1";
             this.shaTalents.UseFill = true;
             // 
             // label2

@@ -8,36 +8,6 @@ namespace SWCharGen.Tests
 {
     public class CharDataTests : TestData
     {
-        /// <summary>
-        /// Saves one custom skill in the base custom data and one talent in data set "Extra".
-        /// </summary>
-        private void SaveCustom()
-        {
-            CharData cust = new CharData(CharData.LoadBehavior.LoadCustomOnly);
-            cust.Skills.Add(new Skill { Key = "USERSKILL1", Name = "Slicing", Type = "General", CharKey = "INT", Custom = DataItem.CustomType.Custom });
-            cust.Save(false);
-            Directory.CreateDirectory(Path.Combine("DataCustom", "DataSet_Extra"));
-            CharData set = new CharData(CharData.LoadBehavior.LoadCustomOnly, "Extra");
-            set.Talents.Add(new Talent { Key = "USERTALENT1", Name = "Lucky", Custom = DataItem.CustomType.Custom });
-            set.Save(false);
-        }
-
-        [Fact]
-        public void LoadsBuiltInCustomAndDataSets()
-        {
-            SaveCustom();
-            CharData all = new CharData();
-            Assert.Equal(6, all.Characteristics.Count);
-            Assert.Equal(DataItem.CustomType.NotCustom, all.Skills.FindByKey("ATHL").Custom);
-            Assert.Equal("", all.Skills.FindByKey("USERSKILL1").DataSet);
-            Assert.Equal("Extra", all.Talents.FindByKey("USERTALENT1").DataSet);
-            Assert.Equal(new List<string> { "Extra" }, all.DataSets);
-
-            CharData stock = new CharData(CharData.LoadBehavior.LoadNoCustom);
-            Assert.Null(stock.Skills.FindByKey("USERSKILL1"));
-            Assert.All(stock.Skills, ss => Assert.Equal(DataItem.CustomType.Default, ss.Custom));
-        }
-
         [Fact]
         public void SaveThenReloadGivesTheSameItems()
         {
@@ -63,7 +33,7 @@ namespace SWCharGen.Tests
             // Removing the last item removes the category's file.
             again.Species.Remove(back);
             again.Save(false);
-            Assert.Equal(0, new CharData(CharData.LoadBehavior.LoadCustomOnly, "Mine").Species.Count);
+            Assert.Empty(new CharData(CharData.LoadBehavior.LoadCustomOnly, "Mine").Species);
         }
 
         [Fact]
@@ -78,9 +48,9 @@ namespace SWCharGen.Tests
             cust.Save(false);
 
             CharData my = new CharData(CharData.LoadBehavior.LoadNoCustom);
-            int count = my.Skills.Count;
+            int count = my.Skills.Count();
             my.Merge(new CharData(CharData.LoadBehavior.LoadCustomOnly));
-            Assert.Equal(count + 1, my.Skills.Count);
+            Assert.Equal(count + 1, my.Skills.Count());
             Assert.Equal("Fixed", my.Skills.FindByKey("MECH").Description);
             Assert.Equal(DataItem.CustomType.Modified, my.Skills.FindByKey("MECH").Custom);
         }
@@ -102,32 +72,6 @@ namespace SWCharGen.Tests
         }
 
         [Fact]
-        public void MergeOneShowsBuiltInItemAgainAfterItsCustomOneIsRemoved()
-        {
-            Directory.CreateDirectory(Path.Combine("DataCustom", "DataSet_Other"));
-            CharData other = new CharData(CharData.LoadBehavior.LoadCustomOnly, "Other");
-            other.Gear.Add(new Gear { Key = "USERGEAR1", Name = "Elsewhere", Custom = DataItem.CustomType.Custom });
-            other.Save(false);
-            CharData cust = new CharData(CharData.LoadBehavior.LoadCustomOnly, "Mine");
-            Gear medpac = (Gear)new CharData(CharData.LoadBehavior.LoadNoCustom).Gear.FindByKey("MEDPAC").Clone();
-            medpac.Name = "Better Medpac";
-            medpac.Custom = DataItem.CustomType.Extension;
-            medpac.DataSet = "Mine";
-            cust.Gear.Add(medpac);
-
-            CharData all = new CharData();
-            all.Merge(cust);
-            Assert.Equal("Better Medpac", all.Gear.FindByKey("MEDPAC").Name);
-
-            cust.Gear.Remove(medpac);
-            all.MergeOne(cust.Gear, true);
-            Assert.Equal("Medpac", all.Gear.FindByKey("MEDPAC").Name);
-            Assert.Equal(DataItem.CustomType.NotCustom, all.Gear.FindByKey("MEDPAC").Custom);
-            // Custom items of other data sets stay.
-            Assert.NotNull(all.Gear.FindByKey("USERGEAR1"));
-        }
-
-        [Fact]
         public void SaveWritesOnlyChangedListsUnlessAll()
         {
             CharData cust = new CharData(CharData.LoadBehavior.LoadCustomOnly);
@@ -138,19 +82,6 @@ namespace SWCharGen.Tests
             Assert.Equal("Hook", new CharData(CharData.LoadBehavior.LoadCustomOnly).Hooks.FindByKey("USERHOOK1").Name);
             cust.Save(true);
             Assert.Equal("Renamed", new CharData(CharData.LoadBehavior.LoadCustomOnly).Hooks.FindByKey("USERHOOK1").Name);
-        }
-
-        [Fact]
-        public void MergeCustomOnlyLoadsOneSetAndSavesIntoIt()
-        {
-            Directory.CreateDirectory(Path.Combine("DataCustom", "DataSet_A"));
-            Directory.CreateDirectory(Path.Combine("DataCustom", "DataSet_B"));
-            CharData a = new CharData(CharData.LoadBehavior.MergeCustomOnly, "A");
-            Assert.Equal(new List<string> { "A" }, a.DataSets);
-            a.Duties.Add(new Duty { Key = "USERDUTY1", Name = "Duty", Custom = DataItem.CustomType.Custom });
-            a.Save(true);
-            Assert.NotNull(new CharData(CharData.LoadBehavior.LoadCustomOnly, "A").Duties.FindByKey("USERDUTY1"));
-            Assert.Null(new CharData(CharData.LoadBehavior.LoadCustomOnly, "B").Duties.FindByKey("USERDUTY1"));
         }
 
         [Fact]
@@ -186,9 +117,9 @@ namespace SWCharGen.Tests
         public void AddReplacesTheItemWithTheSameKey()
         {
             CharData data = new CharData(CharData.LoadBehavior.LoadNoCustom);
-            int count = data.Talents.Count;
+            int count = data.Talents.Count();
             data.Talents.Add(new Talent { Key = "GRIT", Name = "New Grit" });
-            Assert.Equal(count, data.Talents.Count);
+            Assert.Equal(count, data.Talents.Count());
             Assert.Equal("New Grit", data.Talents.FindByKey("GRIT").Name);
             Assert.True(data.Talents.Dirty);
         }

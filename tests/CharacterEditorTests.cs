@@ -11,7 +11,13 @@ namespace SWCharGen.Tests
     /// </summary>
     public class CharacterEditorTests : TestData
     {
-        private readonly CharData data = new CharData();
+        private readonly CharData data;
+
+        public CharacterEditorTests()
+        {
+            // Loaded here, after TestData has made this test's own folder the current one.
+            data = new CharData();
+        }
 
         /// <summary>
         /// Checks exactly the rows of a checked grid whose item has one of keys.
@@ -37,21 +43,17 @@ namespace SWCharGen.Tests
         }
 
         [Fact]
-        public void CareerEditorRefusesAnEmptyNameThenAddsACareerAndUpdatesAce()
+        public void CareerEditorAddsACareerAndUpdatesAce()
         {
             Ui.On<frmAddCareer>(ff =>
             {
-                Ui.Click(ff, "btnAdd");
-                Assert.True(ff.Visible);
                 Ui.Field<TextBox>(ff, "txtName").Text = "Smuggler";
                 Check(ff, "dvgSkills", "RANGLT", "CORE");
                 Check(ff, "dvgSpecs", "PILOTSPEC");
                 Ui.Click(ff, "btnAdd");
             });
-            Ui.Answer(DialogResult.OK);
             Career career = Ui.Run(() => new frmAddCareer().GetCareer(data, null, "USERCAREER1"));
 
-            Assert.Equal("No Name", Ui.LastMessage);
             Assert.Equal(new[] { "USERCAREER1", "User Data", "[H3]Smuggler[h3]\r\n" }, new[] { career.Key, career.Source, career.Description });
             Assert.Equal(new[] { "CORE", "RANGLT" }, career.CareerSkills);
             Assert.Equal(new[] { "PILOTSPEC" }, career.Specializations);

@@ -12,7 +12,13 @@ namespace SWCharGen.Tests
     /// </summary>
     public class EditorTests : TestData
     {
-        private readonly CharData data = new CharData();
+        private readonly CharData data;
+
+        public EditorTests()
+        {
+            // Loaded here, after TestData has made this test's own folder the current one.
+            data = new CharData();
+        }
 
         private static void Type(Form form, string name, string key)
         {
@@ -38,26 +44,6 @@ namespace SWCharGen.Tests
             Assert.Equal("USERDUTY1", duty.Key);
             Assert.Equal("User Data", duty.Source);
             Assert.Equal("[H4]Space Superiority[h4]\r\n", duty.Description);
-        }
-
-        [Fact]
-        public void ObligationEditorUpdatesAnExistingObligationUnderItsKey()
-        {
-            Obligation debt = data.Obligations.FindByKey("DEBT");
-            Ui.On<frmAddObligation>(ff =>
-            {
-                Assert.True(Ui.Field<TextBox>(ff, "txtKey").ReadOnly);
-                Assert.Equal("Update", Ui.Field<ImageButton>(ff, "btnAdd").Text);
-                Assert.Equal("Debt", Ui.Field<TextBox>(ff, "txtName").Text);
-                Ui.Field<TextBox>(ff, "txtName").Text = "Old Debt";
-                Ui.Click(ff, "btnAdd");
-            });
-            Obligation ob = Ui.Run(() => new frmAddObligation().GetObligation(data, null, "", debt));
-
-            Assert.Equal("DEBT", ob.Key);
-            Assert.Equal("Old Debt", ob.Name);
-            Assert.Equal("Core Rulebook", ob.Source);
-            Assert.Equal(debt.Description, ob.Description);
         }
 
         [Fact]

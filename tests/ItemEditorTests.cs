@@ -12,7 +12,13 @@ namespace SWCharGen.Tests
     /// </summary>
     public class ItemEditorTests : TestData
     {
-        private readonly CharData data = new CharData();
+        private readonly CharData data;
+
+        public ItemEditorTests()
+        {
+            // Loaded here, after TestData has made this test's own folder the current one.
+            data = new CharData();
+        }
 
         private static void AddCategory(ctlCategories cats, string text)
         {

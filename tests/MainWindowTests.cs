@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -299,23 +300,44 @@ namespace SWCharGen.Tests
         }
 
         [Fact]
-        public void DataSetIsExportedToZipAndImportedBackAndOtherArchivesAreRefused()
+        public void ImportAsksOnlyBeforeReplacingASetThatExistsNowAndExportWritesTheSet()
         {
             SaveCustom("Homebrew", cc => cc.Hooks.Add(new Hook { Key = "USERHOOK1", Name = "Rival", Custom = DataItem.CustomType.Custom }));
             string zip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
-            Form1 f = Start();
-            Ui.Field<ComboBox>(f, "cmbDataSet").SelectedIndex = 1;
-            Ui.File(zip);
-            Press(f, "btnDSExport");
-            Assert.True(File.Exists(zip));
-
+            using (Ionic.Zip.ZipFile archive = new Ionic.Zip.ZipFile())
+            {
+                archive.AddDirectory(Path.Combine(custom, "DataSet_Homebrew"), "DataSet_Homebrew");
+                archive.Save(zip);
+            }
             Directory.Delete(Path.Combine(custom, "DataSet_Homebrew"), true);
+            Form1 f = Start();
+
+            // A set made in this session is asked about before it is replaced.
+            Ui.On<frmGetValue>(ff =>
+            {
+                Ui.Field<TextBox>(ff, "txtValue").Text = "Homebrew";
+                Ui.Click(ff, "btnOK");
+            });
+            Press(f, "btnDSNew");
             Ui.File(zip);
+            Ui.Answer(DialogResult.No);
+            Press(f, "btnDSImport");
+            Assert.Equal("Replace Existing Data Set", Ui.LastMessage);
+
+            // Once it is removed in this session, its archive is imported with no question.
             Ui.Answer(DialogResult.Yes);
+            Press(f, "btnDSRemove");
+            Ui.File(zip);
             Ui.Answer(DialogResult.OK);
             Press(f, "btnDSImport");
             Assert.Equal("Extraction Succeeded", Ui.LastMessage);
             Assert.True(File.Exists(Path.Combine(custom, "DataSet_Homebrew", "Hooks.xml")));
+
+            File.Delete(zip);
+            Ui.Field<ComboBox>(f, "cmbDataSet").SelectedIndex = 1;
+            Ui.File(zip);
+            Press(f, "btnDSExport");
+            Assert.True(File.Exists(zip));
 
             using (Ionic.Zip.ZipFile other = new Ionic.Zip.ZipFile())
             {
@@ -381,7 +403,8 @@ namespace SWCharGen.Tests
             Assert.Equal("Restore Complete", Ui.LastMessage);
             Assert.True(File.Exists(Path.Combine(custom, "DataSet_Set", "Talents.xml")));
             Assert.Equal(2, Ui.Field<ComboBox>(f, "cmbDataSet").Items.Count);
-            Select(f, "btnMainHooks", "USERHOOK1");
+            Ui.Click(f, "btnMainHooks");
+            Assert.NotNull(Row(f, "USERHOOK1"));
             File.Delete(zip);
         }
 
@@ -402,15 +425,29 @@ namespace SWCharGen.Tests
         [Fact]
         public void WindowBoundsAreKeptAcrossARestart()
         {
-            Form1 f = Start();
-            f.Location = new System.Drawing.Point(30, 20);
-            f.Size = new System.Drawing.Size(1210, 770);
-            Application.DoEvents();
-            f.Close();
+            // The window saves to the user's own settings, which are put back afterwards.
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("SWCharGen.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
+            object location = settings["MainFormLocation"];
+            object size = settings["MainFormSize"];
+            try
+            {
+                Form1 f = Start();
+                f.Location = new System.Drawing.Point(30, 20);
+                f.Size = new System.Drawing.Size(1210, 770);
+                Application.DoEvents();
+                f.Close();
 
-            Form1 again = Start();
-            Assert.Equal(new System.Drawing.Point(30, 20), again.Location);
-            Assert.Equal(new System.Drawing.Size(1210, 770), again.Size);
+                Form1 again = Start();
+                Assert.Equal(new System.Drawing.Point(30, 20), again.Location);
+                Assert.Equal(new System.Drawing.Size(1210, 770), again.Size);
+            }
+            finally
+            {
+                settings["MainFormLocation"] = location;
+                settings["MainFormSize"] = size;
+                settings.Save();
+            }
         }
     }
 }

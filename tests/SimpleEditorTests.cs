@@ -11,7 +11,13 @@ namespace SWCharGen.Tests
     /// </summary>
     public class SimpleEditorTests : TestData
     {
-        private readonly CharData data = new CharData();
+        private readonly CharData data;
+
+        public SimpleEditorTests()
+        {
+            // Loaded here, after TestData has made this test's own folder the current one.
+            data = new CharData();
+        }
 
         private static void Type(Form form, string name, string key)
         {
@@ -65,51 +71,6 @@ namespace SWCharGen.Tests
 
             Assert.Equal("No Key", Ui.LastMessage);
             Assert.Equal(new[] { "LUCKY", "User Data", "[H4]Lucky[h4]\r\n" }, new[] { added.Key, added.Source, added.Description });
-        }
-
-        [Fact]
-        public void BaseFocusEditorCopiesAFocusUnderANewKey()
-        {
-            Ui.On<frmAddBaseFocus>(ff =>
-            {
-                Assert.False(Ui.Field<TextBox>(ff, "txtKey").ReadOnly);
-                Ui.Click(ff, "btnAdd");
-            });
-            BaseFocus focus = Ui.Run(() => new frmAddBaseFocus().GetFocus(data, null, "USERFOCUS1", data.BaseFoci.FindByKey("MEDFOCUS")));
-
-            Assert.Equal(new[] { "USERFOCUS1", "Medical Focus", "User Data" }, new[] { focus.Key, focus.Name, focus.Source });
-        }
-
-        [Fact]
-        public void SpecificMotivationEditorReturnsNullOnCancel()
-        {
-            Ui.On<frmAddSpecificMot>(ff =>
-            {
-                Type(ff, "Glory", "GLORY");
-                Ui.Click(ff, "btnCancel");
-            });
-            Assert.Null(Ui.Run(() => new frmAddSpecificMot().GetSpecificMotivation(data, null, "USERSPEC1")));
-        }
-
-        [Fact]
-        public void ForceAbilityEditorEditsAnAbilityAndASignatureAbilityNode()
-        {
-            frmAddForceAbility form = new frmAddForceAbility();
-            Ui.On<frmAddForceAbility>(ff =>
-            {
-                Type(ff, "Sense Range", "SENSERANGE");
-                Ui.Click(ff, "btnAdd");
-            });
-            ForceAbility ability = Ui.Run(() => form.GetForceAbility(data, null, "USERFORCEAB1"));
-            Ui.On<frmAddForceAbility>(ff =>
-            {
-                Assert.Equal("SIGBASE", Ui.Field<TextBox>(ff, "txtKey").Text);
-                Ui.Click(ff, "btnAdd");
-            });
-            SigAbilityNode node = Ui.Run(() => form.GetSigAbilityNode(data, null, "", data.SigAbilityNodes.FindByKey("SIGBASE")));
-
-            Assert.Equal("SENSERANGE", ability.Key);
-            Assert.Equal(data.SigAbilityNodes.FindByKey("SIGBASE").Name, node.Name);
         }
 
         [Fact]

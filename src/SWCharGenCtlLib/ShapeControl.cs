@@ -4,8 +4,7 @@ using System.Windows.Forms;
 namespace SWCharGen
 {
     /// <summary>
-    /// A filled and bordered shape with its Text in the middle: the frames and the clickable links
-    /// of the ability trees.
+    /// A filled and bordered shape: the frames and the clickable links of the ability trees.
     /// </summary>
     public class ShapeControl : Control
     {
@@ -46,11 +45,6 @@ namespace SWCharGen
                 {
                     e.Graphics.DrawRectangle(pen, BorderWidth / 2, BorderWidth / 2, Width - BorderWidth, Height - BorderWidth);
                 }
-            }
-            using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-            using (SolidBrush brush = new SolidBrush(ForeColor))
-            {
-                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, sf);
             }
         }
     }

@@ -55,9 +55,18 @@ namespace SWCharGenLib
         public List<ItemDescriptor> ItemDescriptors { get; } = new List<ItemDescriptor>();
 
         /// <summary>
-        /// The names of the data sets on disk, or for MergeCustomOnly the one set loaded.
+        /// The names of the data sets on disk as they are when it is read, or for MergeCustomOnly
+        /// the one set loaded.
         /// </summary>
-        public List<string> DataSets { get; }
+        public List<string> DataSets
+        {
+            get { return mergedSet == null ? ReadDataSets() : new List<string> { mergedSet }; }
+        }
+
+        /// <summary>
+        /// The one data set of MergeCustomOnly data; null in other data.
+        /// </summary>
+        private readonly string mergedSet;
 
         private readonly IDataList[] lists;
         private readonly DataItem.CustomType stockType = DataItem.CustomType.NotCustom;
@@ -114,8 +123,6 @@ namespace SWCharGenLib
             BaseFoci.FileName = "BaseFoci.xml";
             BaseUpgrades.FileName = "BaseUpgrades.xml";
 
-            DataSets = ReadDataSets();
-
             switch (behavior)
             {
                 case LoadBehavior.LoadNoCustom:
@@ -150,7 +157,7 @@ namespace SWCharGenLib
                     }
                     LoadCustom(saveFolder, name);
                     if (behavior == LoadBehavior.MergeCustomOnly)
-                        DataSets = new List<string> { name };
+                        mergedSet = name;
                     break;
             }
         }

@@ -24,11 +24,6 @@ namespace SWCharGenLib
 
         public bool Dirty { get; set; }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public T this[int index]
         {
             get { return items[index]; }
@@ -155,11 +150,6 @@ namespace SWCharGenLib
             items.RemoveAll(ii => ii.Key == key);
         }
 
-        string IDataList.FileName
-        {
-            get { return FileName; }
-        }
-
         string IDataList.SetName { get; set; }
 
         IEnumerable<DataItem> IDataList.Items
@@ -198,7 +188,6 @@ namespace SWCharGenLib
     /// </summary>
     internal interface IDataList
     {
-        string FileName { get; }
         bool Dirty { get; set; }
 
         /// <summary>
