@@ -6,16 +6,11 @@ using System.Windows.Forms;
 
 namespace SWCharGen
 {
-    public partial class frmAddCareer : Form
+    public partial class frmAddCareer : frmAddTalent
     {
-        CharData myData;
-        bool OK;
-
         public frmAddCareer()
         {
             InitializeComponent();
-            btnAdd.Click += new EventHandler(btnAdd_Click);
-            btnCancel.Click += new EventHandler(btnCancel_Click);
             dvgSkills.CurrentCellDirtyStateChanged += new EventHandler(CommitCell);
             dvgSpecs.CurrentCellDirtyStateChanged += new EventHandler(CommitCell);
         }
@@ -70,97 +65,23 @@ namespace SWCharGen
             ((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
-        private void SetKey(DataItem existingItem, string newKey)
-        {
-            // As in frmAddObligation: an item and no new key modify the item under its locked key;
-            // an item and a new key copy it as User Data; no item makes a new User Data entry.
-            if (existingItem != null)
-            {
-                txtName.Text = existingItem.Name;
-
-                if (newKey.Length > 0)
-                {
-                    txtKey.Text = newKey;
-                    cmbSource.SetSources(myData, "User Data", existingItem);
-                }
-                else
-                {
-                    txtKey.Text = existingItem.Key;
-                    cmbSource.SetSources(myData, existingItem.Source, existingItem);
-                    txtKey.ReadOnly = true;
-                    btnAdd.Text = "Update";
-                }
-            }
-            else
-            {
-                txtKey.Text = newKey;
-                cmbSource.SetSources(myData, "User Data", existingItem);
-            }
-        }
-
         /// <summary>
         /// Shows the form modally and returns a new Career built from the fields, or null if the
         /// user cancelled. The existing career is never changed.
         /// </summary>
         public Career GetCareer(CharData myData, IWin32Window parent, string newKey = "", Career existingCareer = null)
         {
-            this.myData = myData;
-
-            string description = "";
-
-            SetKey(existingCareer, newKey);
-
-            if (existingCareer != null)
-                description = existingCareer.Description;
-
             FillChecks(dvgSkills, myData.Skills, existingCareer?.CareerSkills);
             FillChecks(dvgSpecs, myData.Specializations, existingCareer?.Specializations);
 
-            OK = false;
-            ShowDialog(parent);
+            Career career = GetItem(myData, parent, newKey, existingCareer, "Career", 3);
 
-            if (OK)
+            if (career != null)
             {
-                Career career = new Career();
-
-                cmbSource.GetSource(career);
-                career.Name = txtName.Text;
-                career.Key = txtKey.Text;
                 career.CareerSkills = CheckedKeys(dvgSkills);
                 career.Specializations = CheckedKeys(dvgSpecs);
-
-                if (description.Length == 0)
-                    career.Description = "[H3]" + career.Name + "[h3]\r\n";
-                else
-                    career.Description = description;
-
-                return career;
             }
-            else
-                return null;
-        }
-
-        void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        void btnAdd_Click(object sender, EventArgs e)
-        {
-            if (txtName.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a name", "No Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            if (txtKey.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a key", "No Key", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            OK = true;
-            Close();
+            return career;
         }
     }
 }

@@ -2,26 +2,9 @@ namespace SWCharGen
 {
     partial class frmAddSpecialization
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle checkStyle = new System.Windows.Forms.DataGridViewCellStyle();
-            this.txtName = new System.Windows.Forms.TextBox();
-            this.lblName = new System.Windows.Forms.Label();
-            this.txtKey = new System.Windows.Forms.TextBox();
-            this.lblKey = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.cmbSource = new SourceControl();
             this.lblSkills = new System.Windows.Forms.Label();
             this.dvgSkills = new System.Windows.Forms.DataGridView();
             this.colSkillCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -33,8 +16,6 @@ namespace SWCharGen
             this.colTalent3 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colTalent4 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.lblHint = new System.Windows.Forms.Label();
-            this.btnCancel = new ImageButton();
-            this.btnAdd = new ImageButton();
             ((System.ComponentModel.ISupportInitialize)(this.dvgSkills)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvgTalents)).BeginInit();
             this.SuspendLayout();
@@ -46,63 +27,6 @@ namespace SWCharGen
             checkStyle.ForeColor = System.Drawing.Color.White;
             checkStyle.SelectionBackColor = System.Drawing.Color.FromArgb(70, 82, 84);
             checkStyle.SelectionForeColor = System.Drawing.Color.White;
-            // 
-            // txtName
-            // 
-            this.txtName.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtName.Location = new System.Drawing.Point(196, 8);
-            this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(226, 23);
-            this.txtName.TabIndex = 0;
-            // 
-            // lblName
-            // 
-            this.lblName.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblName.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.lblName.Location = new System.Drawing.Point(8, 8);
-            this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(182, 23);
-            this.lblName.TabIndex = 20;
-            this.lblName.Text = "SPECIALIZATION NAME:";
-            this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // txtKey
-            // 
-            this.txtKey.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtKey.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtKey.Location = new System.Drawing.Point(196, 36);
-            this.txtKey.Name = "txtKey";
-            this.txtKey.Size = new System.Drawing.Size(133, 23);
-            this.txtKey.TabIndex = 1;
-            // 
-            // lblKey
-            // 
-            this.lblKey.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblKey.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.lblKey.Location = new System.Drawing.Point(8, 36);
-            this.lblKey.Name = "lblKey";
-            this.lblKey.Size = new System.Drawing.Size(182, 23);
-            this.lblKey.TabIndex = 21;
-            this.lblKey.Text = "SPECIALIZATION KEY:";
-            this.lblKey.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label4
-            // 
-            this.label4.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.label4.Location = new System.Drawing.Point(8, 64);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(182, 23);
-            this.label4.TabIndex = 22;
-            this.label4.Text = "SOURCE:";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // cmbSource
-            // 
-            this.cmbSource.Location = new System.Drawing.Point(196, 65);
-            this.cmbSource.Name = "cmbSource";
-            this.cmbSource.Size = new System.Drawing.Size(289, 25);
-            this.cmbSource.TabIndex = 2;
             // 
             // lblSkills
             // 
@@ -196,80 +120,33 @@ namespace SWCharGen
             this.lblHint.TabIndex = 25;
             this.lblHint.Text = "Pick talents in the empty last row to add a row. To remove a row, click its header at the left and press Delete.";
             // 
-            // btnCancel
-            // 
-            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCancel.DefaultImage = null;
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.DisabledForeColor = System.Drawing.Color.Silver;
-            this.btnCancel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancel.ForeColor = System.Drawing.Color.White;
-            this.btnCancel.Image = global::SWCharGen.Properties.Resources.GreenButton;
-            this.btnCancel.Location = new System.Drawing.Point(628, 382);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.PushedDown = false;
-            this.btnCancel.Repeat = false;
-            this.btnCancel.Size = new System.Drawing.Size(92, 38);
-            this.btnCancel.SubText = "";
-            this.btnCancel.SubTextAlign = System.Drawing.StringAlignment.Near;
-            this.btnCancel.SubTextBottom = "";
-            this.btnCancel.SubTextBottomAlign = System.Drawing.StringAlignment.Near;
-            this.btnCancel.SubTextBottomFont = null;
-            this.btnCancel.SubTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancel.TabIndex = 6;
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.TextAlign = System.Drawing.StringAlignment.Center;
-            // 
-            // btnAdd
-            // 
-            this.btnAdd.BackColor = System.Drawing.Color.Transparent;
-            this.btnAdd.DefaultImage = global::SWCharGen.Properties.Resources.GreenButtonDefault;
-            this.btnAdd.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnAdd.DisabledForeColor = System.Drawing.Color.Silver;
-            this.btnAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAdd.ForeColor = System.Drawing.Color.White;
-            this.btnAdd.Image = global::SWCharGen.Properties.Resources.GreenButton;
-            this.btnAdd.Location = new System.Drawing.Point(532, 382);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.PushedDown = false;
-            this.btnAdd.Repeat = false;
-            this.btnAdd.Size = new System.Drawing.Size(92, 38);
-            this.btnAdd.SubText = "";
-            this.btnAdd.SubTextAlign = System.Drawing.StringAlignment.Near;
-            this.btnAdd.SubTextBottom = "";
-            this.btnAdd.SubTextBottomAlign = System.Drawing.StringAlignment.Near;
-            this.btnAdd.SubTextBottomFont = null;
-            this.btnAdd.SubTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAdd.TabIndex = 5;
-            this.btnAdd.Text = "Add";
-            this.btnAdd.TextAlign = System.Drawing.StringAlignment.Center;
-            // 
             // frmAddSpecialization
             // 
-            this.AcceptButton = this.btnAdd;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(728, 428);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnAdd);
+            this.txtName.Location = new System.Drawing.Point(196, 8);
+            this.txtName.Size = new System.Drawing.Size(226, 23);
+            this.lblName.Location = new System.Drawing.Point(8, 8);
+            this.lblName.Size = new System.Drawing.Size(182, 23);
+            this.lblName.Text = "SPECIALIZATION NAME:";
+            this.txtKey.Location = new System.Drawing.Point(196, 36);
+            this.txtKey.Size = new System.Drawing.Size(133, 23);
+            this.lblKey.Location = new System.Drawing.Point(8, 36);
+            this.lblKey.Size = new System.Drawing.Size(182, 23);
+            this.lblKey.Text = "SPECIALIZATION KEY:";
+            this.lblSource.Location = new System.Drawing.Point(8, 64);
+            this.lblSource.Size = new System.Drawing.Size(182, 23);
+            this.cmbSource.Location = new System.Drawing.Point(196, 65);
+            this.cmbSource.Size = new System.Drawing.Size(289, 25);
+            this.btnCancel.Location = new System.Drawing.Point(628, 382);
+            this.btnCancel.TabIndex = 6;
+            this.btnAdd.Location = new System.Drawing.Point(532, 382);
+            this.btnAdd.TabIndex = 5;
             this.Controls.Add(this.lblHint);
             this.Controls.Add(this.dvgTalents);
             this.Controls.Add(this.lblTalents);
             this.Controls.Add(this.dvgSkills);
             this.Controls.Add(this.lblSkills);
-            this.Controls.Add(this.cmbSource);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.txtKey);
-            this.Controls.Add(this.lblKey);
-            this.Controls.Add(this.txtName);
-            this.Controls.Add(this.lblName);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "frmAddSpecialization";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Add or Modify Specialization";
             ((System.ComponentModel.ISupportInitialize)(this.dvgSkills)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvgTalents)).EndInit();
@@ -277,12 +154,6 @@ namespace SWCharGen
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.Label lblName;
-        private System.Windows.Forms.TextBox txtKey;
-        private System.Windows.Forms.Label lblKey;
-        private System.Windows.Forms.Label label4;
-        private SourceControl cmbSource;
         private System.Windows.Forms.Label lblSkills;
         private System.Windows.Forms.DataGridView dvgSkills;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colSkillCheck;
@@ -294,7 +165,5 @@ namespace SWCharGen
         private System.Windows.Forms.DataGridViewComboBoxColumn colTalent3;
         private System.Windows.Forms.DataGridViewComboBoxColumn colTalent4;
         private System.Windows.Forms.Label lblHint;
-        private ImageButton btnCancel;
-        private ImageButton btnAdd;
     }
 }

@@ -5,46 +5,13 @@ using System.Windows.Forms;
 
 namespace SWCharGen
 {
-    public partial class frmAddSpecialization : Form
+    public partial class frmAddSpecialization : frmAddTalent
     {
-        CharData myData;
-        bool OK;
-
         public frmAddSpecialization()
         {
             InitializeComponent();
-            btnAdd.Click += new EventHandler(btnAdd_Click);
-            btnCancel.Click += new EventHandler(btnCancel_Click);
             dvgSkills.CurrentCellDirtyStateChanged += new EventHandler(frmAddCareer.CommitCell);
             dvgTalents.CurrentCellDirtyStateChanged += new EventHandler(frmAddCareer.CommitCell);
-        }
-
-        private void SetKey(DataItem existingItem, string newKey)
-        {
-            // As in frmAddObligation: an item and no new key modify the item under its locked key;
-            // an item and a new key copy it as User Data; no item makes a new User Data entry.
-            if (existingItem != null)
-            {
-                txtName.Text = existingItem.Name;
-
-                if (newKey.Length > 0)
-                {
-                    txtKey.Text = newKey;
-                    cmbSource.SetSources(myData, "User Data", existingItem);
-                }
-                else
-                {
-                    txtKey.Text = existingItem.Key;
-                    cmbSource.SetSources(myData, existingItem.Source, existingItem);
-                    txtKey.ReadOnly = true;
-                    btnAdd.Text = "Update";
-                }
-            }
-            else
-            {
-                txtKey.Text = newKey;
-                cmbSource.SetSources(myData, "User Data", existingItem);
-            }
         }
 
         /// <summary>
@@ -56,15 +23,6 @@ namespace SWCharGen
         /// </summary>
         public Specialization GetSpecialization(CharData myData, IWin32Window parent, string newKey = "", Specialization existingSpec = null)
         {
-            this.myData = myData;
-
-            string description = "";
-
-            SetKey(existingSpec, newKey);
-
-            if (existingSpec != null)
-                description = existingSpec.Description;
-
             frmAddCareer.FillChecks(dvgSkills, myData.Skills, existingSpec?.CareerSkills);
 
             List<string> names = myData.Talents.Select(tt => tt.Name).OrderBy(nn => nn).ToList();
@@ -81,55 +39,18 @@ namespace SWCharGen
                 }
             }
 
-            OK = false;
-            ShowDialog(parent);
+            Specialization spec = GetItem(myData, parent, newKey, existingSpec, "Specialization", 3);
 
-            if (OK)
+            if (spec != null)
             {
-                Specialization spec = new Specialization();
-
-                cmbSource.GetSource(spec);
-                spec.Name = txtName.Text;
-                spec.Key = txtKey.Text;
                 spec.CareerSkills = frmAddCareer.CheckedKeys(dvgSkills);
                 foreach (DataGridViewRow row in dvgTalents.Rows)
                 {
                     if (!row.IsNewRow)
                         spec.TalentRows.Add(new TalentRow { Talents = row.Cells.Cast<DataGridViewCell>().Select(cc => cc.Value == null ? "" : myData.Talents.Find(tt => tt.Name == (string)cc.Value).Key).ToList() });
                 }
-
-                if (description.Length == 0)
-                    spec.Description = "[H3]" + spec.Name + "[h3]\r\n";
-                else
-                    spec.Description = description;
-
-                return spec;
             }
-            else
-                return null;
-        }
-
-        void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        void btnAdd_Click(object sender, EventArgs e)
-        {
-            if (txtName.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a name", "No Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            if (txtKey.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a key", "No Key", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            OK = true;
-            Close();
+            return spec;
         }
     }
 }

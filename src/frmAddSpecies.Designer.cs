@@ -2,26 +2,9 @@ namespace SWCharGen
 {
     partial class frmAddSpecies
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle checkStyle = new System.Windows.Forms.DataGridViewCellStyle();
-            this.txtName = new System.Windows.Forms.TextBox();
-            this.lblName = new System.Windows.Forms.Label();
-            this.txtKey = new System.Windows.Forms.TextBox();
-            this.lblKey = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.cmbSource = new SourceControl();
             this.pnlSubSpecies = new System.Windows.Forms.Panel();
             this.lblSubSpecies = new System.Windows.Forms.Label();
             this.dvgSubSpecies = new System.Windows.Forms.DataGridView();
@@ -45,8 +28,6 @@ namespace SWCharGen
             this.dvgTalents = new System.Windows.Forms.DataGridView();
             this.colTalentCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colTalentName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnCancel = new ImageButton();
-            this.btnAdd = new ImageButton();
             this.pnlSubSpecies.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dvgSubSpecies)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvgChoices)).BeginInit();
@@ -62,63 +43,6 @@ namespace SWCharGen
             checkStyle.ForeColor = System.Drawing.Color.White;
             checkStyle.SelectionBackColor = System.Drawing.Color.FromArgb(70, 82, 84);
             checkStyle.SelectionForeColor = System.Drawing.Color.White;
-            // 
-            // txtName
-            // 
-            this.txtName.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtName.Location = new System.Drawing.Point(176, 8);
-            this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(226, 23);
-            this.txtName.TabIndex = 0;
-            // 
-            // lblName
-            // 
-            this.lblName.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblName.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.lblName.Location = new System.Drawing.Point(8, 8);
-            this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(162, 23);
-            this.lblName.TabIndex = 20;
-            this.lblName.Text = "SPECIES NAME:";
-            this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // txtKey
-            // 
-            this.txtKey.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtKey.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtKey.Location = new System.Drawing.Point(176, 36);
-            this.txtKey.Name = "txtKey";
-            this.txtKey.Size = new System.Drawing.Size(133, 23);
-            this.txtKey.TabIndex = 1;
-            // 
-            // lblKey
-            // 
-            this.lblKey.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblKey.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.lblKey.Location = new System.Drawing.Point(8, 36);
-            this.lblKey.Name = "lblKey";
-            this.lblKey.Size = new System.Drawing.Size(162, 23);
-            this.lblKey.TabIndex = 21;
-            this.lblKey.Text = "SPECIES KEY:";
-            this.lblKey.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label4
-            // 
-            this.label4.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(118, 18, 19);
-            this.label4.Location = new System.Drawing.Point(8, 64);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(162, 23);
-            this.label4.TabIndex = 22;
-            this.label4.Text = "SOURCE:";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // cmbSource
-            // 
-            this.cmbSource.Location = new System.Drawing.Point(176, 65);
-            this.cmbSource.Name = "cmbSource";
-            this.cmbSource.Size = new System.Drawing.Size(289, 25);
-            this.cmbSource.TabIndex = 2;
             // 
             // pnlSubSpecies
             // 
@@ -396,63 +320,27 @@ namespace SWCharGen
             this.colTalentName.Name = "colTalentName";
             this.colTalentName.ReadOnly = true;
             // 
-            // btnCancel
-            // 
-            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCancel.DefaultImage = null;
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.DisabledForeColor = System.Drawing.Color.Silver;
-            this.btnCancel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancel.ForeColor = System.Drawing.Color.White;
-            this.btnCancel.Image = global::SWCharGen.Properties.Resources.GreenButton;
-            this.btnCancel.Location = new System.Drawing.Point(680, 412);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.PushedDown = false;
-            this.btnCancel.Repeat = false;
-            this.btnCancel.Size = new System.Drawing.Size(92, 38);
-            this.btnCancel.SubText = "";
-            this.btnCancel.SubTextAlign = System.Drawing.StringAlignment.Near;
-            this.btnCancel.SubTextBottom = "";
-            this.btnCancel.SubTextBottomAlign = System.Drawing.StringAlignment.Near;
-            this.btnCancel.SubTextBottomFont = null;
-            this.btnCancel.SubTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancel.TabIndex = 11;
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.TextAlign = System.Drawing.StringAlignment.Center;
-            // 
-            // btnAdd
-            // 
-            this.btnAdd.BackColor = System.Drawing.Color.Transparent;
-            this.btnAdd.DefaultImage = global::SWCharGen.Properties.Resources.GreenButtonDefault;
-            this.btnAdd.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnAdd.DisabledForeColor = System.Drawing.Color.Silver;
-            this.btnAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAdd.ForeColor = System.Drawing.Color.White;
-            this.btnAdd.Image = global::SWCharGen.Properties.Resources.GreenButton;
-            this.btnAdd.Location = new System.Drawing.Point(584, 412);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.PushedDown = false;
-            this.btnAdd.Repeat = false;
-            this.btnAdd.Size = new System.Drawing.Size(92, 38);
-            this.btnAdd.SubText = "";
-            this.btnAdd.SubTextAlign = System.Drawing.StringAlignment.Near;
-            this.btnAdd.SubTextBottom = "";
-            this.btnAdd.SubTextBottomAlign = System.Drawing.StringAlignment.Near;
-            this.btnAdd.SubTextBottomFont = null;
-            this.btnAdd.SubTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAdd.TabIndex = 10;
-            this.btnAdd.Text = "Add";
-            this.btnAdd.TextAlign = System.Drawing.StringAlignment.Center;
-            // 
             // frmAddSpecies
             // 
-            this.AcceptButton = this.btnAdd;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(780, 458);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnAdd);
+            this.txtName.Location = new System.Drawing.Point(176, 8);
+            this.txtName.Size = new System.Drawing.Size(226, 23);
+            this.lblName.Location = new System.Drawing.Point(8, 8);
+            this.lblName.Size = new System.Drawing.Size(162, 23);
+            this.lblName.Text = "SPECIES NAME:";
+            this.txtKey.Location = new System.Drawing.Point(176, 36);
+            this.txtKey.Size = new System.Drawing.Size(133, 23);
+            this.lblKey.Location = new System.Drawing.Point(8, 36);
+            this.lblKey.Size = new System.Drawing.Size(162, 23);
+            this.lblKey.Text = "SPECIES KEY:";
+            this.lblSource.Location = new System.Drawing.Point(8, 64);
+            this.lblSource.Size = new System.Drawing.Size(162, 23);
+            this.cmbSource.Location = new System.Drawing.Point(176, 65);
+            this.cmbSource.Size = new System.Drawing.Size(289, 25);
+            this.btnCancel.Location = new System.Drawing.Point(680, 412);
+            this.btnCancel.TabIndex = 11;
+            this.btnAdd.Location = new System.Drawing.Point(584, 412);
+            this.btnAdd.TabIndex = 10;
             this.Controls.Add(this.dvgTalents);
             this.Controls.Add(this.dvgSkills);
             this.Controls.Add(this.rbOption);
@@ -464,18 +352,7 @@ namespace SWCharGen
             this.Controls.Add(this.dvgChoices);
             this.Controls.Add(this.lblChoices);
             this.Controls.Add(this.pnlSubSpecies);
-            this.Controls.Add(this.cmbSource);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.txtKey);
-            this.Controls.Add(this.lblKey);
-            this.Controls.Add(this.txtName);
-            this.Controls.Add(this.lblName);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "frmAddSpecies";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Add or Modify Species";
             this.pnlSubSpecies.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dvgSubSpecies)).EndInit();
@@ -487,12 +364,6 @@ namespace SWCharGen
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.Label lblName;
-        private System.Windows.Forms.TextBox txtKey;
-        private System.Windows.Forms.Label lblKey;
-        private System.Windows.Forms.Label label4;
-        private SourceControl cmbSource;
         private System.Windows.Forms.Panel pnlSubSpecies;
         private System.Windows.Forms.Label lblSubSpecies;
         private System.Windows.Forms.DataGridView dvgSubSpecies;
@@ -516,7 +387,5 @@ namespace SWCharGen
         private System.Windows.Forms.DataGridView dvgTalents;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colTalentCheck;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTalentName;
-        private ImageButton btnCancel;
-        private ImageButton btnAdd;
     }
 }

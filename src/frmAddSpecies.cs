@@ -13,10 +13,8 @@ namespace SWCharGen
     /// their keys; new choices and options are returned with empty keys, which the main window's
     /// CreateSpeciesOptionKeys fills in when it stores the species.
     /// </summary>
-    public partial class frmAddSpecies : Form
+    public partial class frmAddSpecies : frmAddTalent
     {
-        CharData myData;
-        bool OK;
         bool filling;
 
         // Working copies, never the caller's objects: shownChoice is the choice whose options
@@ -29,38 +27,8 @@ namespace SWCharGen
         public frmAddSpecies()
         {
             InitializeComponent();
-            btnAdd.Click += new EventHandler(btnAdd_Click);
-            btnCancel.Click += new EventHandler(btnCancel_Click);
             dvgSkills.CurrentCellDirtyStateChanged += new EventHandler(frmAddCareer.CommitCell);
             dvgTalents.CurrentCellDirtyStateChanged += new EventHandler(frmAddCareer.CommitCell);
-        }
-
-        private void SetKey(DataItem existingItem, string newKey)
-        {
-            // As in frmAddObligation: an item and no new key modify the item under its locked key;
-            // an item and a new key copy it as User Data; no item makes a new User Data entry.
-            if (existingItem != null)
-            {
-                txtName.Text = existingItem.Name;
-
-                if (newKey.Length > 0)
-                {
-                    txtKey.Text = newKey;
-                    cmbSource.SetSources(myData, "User Data", existingItem);
-                }
-                else
-                {
-                    txtKey.Text = existingItem.Key;
-                    cmbSource.SetSources(myData, existingItem.Source, existingItem);
-                    txtKey.ReadOnly = true;
-                    btnAdd.Text = "Update";
-                }
-            }
-            else
-            {
-                txtKey.Text = newKey;
-                cmbSource.SetSources(myData, "User Data", existingItem);
-            }
         }
 
         /// <summary>
@@ -70,19 +38,9 @@ namespace SWCharGen
         /// </summary>
         public Species GetSpecies(CharData myData, IWin32Window parent, string newKey = "", Species existingSpecies = null, bool subSpecies = false)
         {
-            this.myData = myData;
-
-            string description = "";
-
-            Text = subSpecies ? "Add or Modify Subspecies" : "Add or Modify Species";
             lblName.Text = subSpecies ? "SUBSPECIES NAME:" : "SPECIES NAME:";
             lblKey.Text = subSpecies ? "SUBSPECIES KEY:" : "SPECIES KEY:";
             pnlSubSpecies.Visible = !subSpecies;
-
-            SetKey(existingSpecies, newKey);
-
-            if (existingSpecies != null)
-                description = existingSpecies.Description;
 
             Species work = existingSpecies == null ? new Species() : (Species)existingSpecies.Clone();
             speciesMods = new Option { SkillModifiers = work.SkillModifiers, TalentModifiers = work.TalentModifiers };
@@ -106,35 +64,21 @@ namespace SWCharGen
             filling = false;
             ShowOptions();
 
-            OK = false;
-            ShowDialog(parent);
+            Species sp = subSpecies ? GetItem(myData, parent, newKey, existingSpecies as SubSpecies, "Subspecies", 3) : GetItem(myData, parent, newKey, existingSpecies, "Species", 3);
 
-            if (OK)
+            if (sp != null)
             {
                 dvgChoices.EndEdit();
                 dvgOptions.EndEdit();
                 StoreOptions();
                 StoreMods();
 
-                Species sp = subSpecies ? new SubSpecies() : new Species();
-
-                cmbSource.GetSource(sp);
-                sp.Name = txtName.Text;
-                sp.Key = txtKey.Text;
                 sp.SkillModifiers = speciesMods.SkillModifiers;
                 sp.TalentModifiers = speciesMods.TalentModifiers;
                 sp.OptionChoices = dvgChoices.Rows.Cast<DataGridViewRow>().Where(rr => !rr.IsNewRow).Select(ChoiceOf).ToList();
                 sp.SubSpeciesList = dvgSubSpecies.Rows.Cast<DataGridViewRow>().Select(rr => (SubSpecies)rr.Tag).ToList();
-
-                if (description.Length == 0)
-                    sp.Description = "[H3]" + sp.Name + "[h3]\r\n";
-                else
-                    sp.Description = description;
-
-                return sp;
             }
-            else
-                return null;
+            return sp;
         }
 
         /// <summary>
@@ -280,29 +224,6 @@ namespace SWCharGen
         {
             if (dvgSubSpecies.CurrentRow != null)
                 dvgSubSpecies.Rows.Remove(dvgSubSpecies.CurrentRow);
-        }
-
-        void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        void btnAdd_Click(object sender, EventArgs e)
-        {
-            if (txtName.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a name", "No Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            if (txtKey.Text.Length == 0)
-            {
-                MessageBox.Show("Item must have a key", "No Key", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            OK = true;
-            Close();
         }
     }
 }

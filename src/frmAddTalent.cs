@@ -5,12 +5,12 @@ namespace SWCharGen
 {
     /// <summary>
     /// Edits a talent's name, key and source. The other editors of items with the same three
-    /// fields derive from it and call GetItem; those with more fields add their controls below
-    /// the source and move the buttons down.
+    /// fields derive from it and call GetItem; those with more fields add their controls and
+    /// place the inherited ones in their own layout.
     /// </summary>
     public partial class frmAddTalent : Form
     {
-        CharData myData;
+        protected CharData myData;
         bool OK;
 
         public frmAddTalent()
@@ -61,9 +61,9 @@ namespace SWCharGen
         /// Fills the name, key and source from existingItem and newKey, shows the form modally
         /// with the title "Add or Modify " + what, and returns a new T holding the fields, or null
         /// if the user cancelled. existingItem is never changed; its description is kept, and an
-        /// empty one becomes a heading made from the name.
+        /// empty one becomes a heading of the given level made from the name.
         /// </summary>
-        protected T GetItem<T>(CharData myData, IWin32Window parent, string newKey, T existingItem, string what) where T : DataItem, new()
+        protected T GetItem<T>(CharData myData, IWin32Window parent, string newKey, T existingItem, string what, int heading = 4) where T : DataItem, new()
         {
             this.myData = myData;
             Text = "Add or Modify " + what;
@@ -84,7 +84,7 @@ namespace SWCharGen
 
             string description = existingItem == null ? "" : existingItem.Description;
             if (description.Length == 0)
-                item.Description = "[H4]" + item.Name + "[h4]\r\n";
+                item.Description = "[H" + heading + "]" + item.Name + "[h" + heading + "]\r\n";
             else
                 item.Description = description;
 

@@ -22,9 +22,9 @@ namespace SWCharGen
             // ctlInnateWeapons edits weapon keys; each VehicleWeapon names one by WeapKey.
             ctlWeapons.Initialize(myData, existingVehicle == null ? null : existingVehicle.VehicleWeapons.Select(vw => vw.WeapKey).ToList());
 
-            Vehicle vehicle = new Vehicle();
+            Vehicle vehicle = Edit(myData, parent, newKey, existingVehicle, myData.Vehicles, "Vehicle");
 
-            if (!Edit(myData, parent, newKey, existingVehicle, myData.Vehicles, vehicle))
+            if (vehicle == null)
                 return null;
 
             vehicle.VehicleWeapons = ctlWeapons.NewWeaponModifiers.Select(key => new VehicleWeapon { WeapKey = key }).ToList();

@@ -26,9 +26,9 @@ namespace SWCharGen
             else
                 cmbSkill.SelectedItem = myData.Skills.FindByKey(existingWeapon.SkillKey);
 
-            Weapon weapon = new Weapon();
+            Weapon weapon = Edit(myData, parent, newKey, existingWeapon, myData.Weapons, "Weapon");
 
-            if (!Edit(myData, parent, newKey, existingWeapon, myData.Weapons, weapon))
+            if (weapon == null)
                 return null;
 
             Skill skill = cmbSkill.SelectedItem as Skill;
