@@ -19,17 +19,6 @@ namespace SWCharGen.Tests
             data = new CharData();
         }
 
-        /// <summary>
-        /// Checks exactly the rows of a checked grid whose item has one of keys.
-        /// </summary>
-        private static void Check(Form form, string grid, params string[] keys)
-        {
-            foreach (DataGridViewRow row in Ui.Field<DataGridView>(form, grid).Rows)
-            {
-                row.Cells[0].Value = keys.Contains(((DataItem)row.Tag).Key);
-            }
-        }
-
         private static void Select(Form form, string grid, int row)
         {
             DataGridView dvg = Ui.Field<DataGridView>(form, grid);
@@ -48,8 +37,8 @@ namespace SWCharGen.Tests
             Ui.On<frmAddCareer>(ff =>
             {
                 Ui.Field<TextBox>(ff, "txtName").Text = "Smuggler";
-                Check(ff, "dvgSkills", "RANGLT", "CORE");
-                Check(ff, "dvgSpecs", "PILOTSPEC");
+                Ui.Check(ff, "dvgSkills", "RANGLT", "CORE");
+                Ui.Check(ff, "dvgSpecs", "PILOTSPEC");
                 Ui.Click(ff, "btnAdd");
             });
             Career career = Ui.Run(() => new frmAddCareer().GetCareer(data, null, "USERCAREER1"));
@@ -77,7 +66,7 @@ namespace SWCharGen.Tests
             Ui.On<frmAddSpecialization>(ff =>
             {
                 Ui.Field<TextBox>(ff, "txtName").Text = "Gadgeteer";
-                Check(ff, "dvgSkills", "MECH");
+                Ui.Check(ff, "dvgSkills", "MECH");
                 Ui.Field<DataGridView>(ff, "dvgTalents").Rows.Add("Toughened", "Grit", "Grit", "Quick Draw");
                 Ui.Click(ff, "btnAdd");
             });
@@ -106,14 +95,14 @@ namespace SWCharGen.Tests
             Ui.On<frmAddSpecies>(ff =>
             {
                 Ui.Field<TextBox>(ff, "txtName").Text = "Selonian";
-                Check(ff, "dvgTalents", "TOUGH");
+                Ui.Check(ff, "dvgTalents", "TOUGH");
                 Ui.Field<DataGridView>(ff, "dvgChoices").Rows.Add("Homeworld");
                 Select(ff, "dvgChoices", 0);
                 Ui.Field<DataGridView>(ff, "dvgOptions").Rows.Add("Corellia");
                 Ui.Field<DataGridView>(ff, "dvgOptions").Rows.Add("Coruscant");
                 Select(ff, "dvgOptions", 1);
                 Ui.Field<RadioButton>(ff, "rbOption").Checked = true;
-                Check(ff, "dvgSkills", "CORE");
+                Ui.Check(ff, "dvgSkills", "CORE");
                 Ui.Click(ff, "btnNewSub");
             });
             Ui.On<frmAddSpecies>(ff =>
@@ -141,7 +130,7 @@ namespace SWCharGen.Tests
                 AssertLocked(ff);
                 Select(ff, "dvgOptions", 1);
                 Ui.Field<RadioButton>(ff, "rbOption").Checked = true;
-                Check(ff, "dvgSkills");
+                Ui.Check(ff, "dvgSkills");
                 Ui.Click(ff, "btnAdd");
             });
             sp = Ui.Run(() => new frmAddSpecies().GetSpecies(data, null, "", human, false));

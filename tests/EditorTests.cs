@@ -20,12 +20,6 @@ namespace SWCharGen.Tests
             data = new CharData();
         }
 
-        private static void Type(Form form, string name, string key)
-        {
-            Ui.Field<TextBox>(form, "txtName").Text = name;
-            Ui.Field<TextBox>(form, "txtKey").Text = key;
-        }
-
         [Fact]
         public void ObligationEditorRefusesAnEmptyNameThenAddsADuty()
         {
@@ -51,7 +45,7 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddSkill>(ff =>
             {
-                Type(ff, "Slicing", "SLICE");
+                Ui.Type(ff, "Slicing", "SLICE");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbType"), "Knowledge");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbChar"), "Intellect");
                 Ui.Click(ff, "btnAdd");
@@ -68,7 +62,7 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddAction>(ff =>
             {
-                Type(ff, "Gain the Advantage", "GAIN");
+                Ui.Type(ff, "Gain the Advantage", "GAIN");
                 foreach (DataGridViewRow row in Ui.Field<DataGridView>(ff, "dvgSkills").Rows)
                 {
                     row.Cells[0].Value = ((Skill)row.Tag).Key == "GUNN";
@@ -90,7 +84,7 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddGear>(ff =>
             {
-                Type(ff, "Breath Mask", "BREATHMASK");
+                Ui.Type(ff, "Breath Mask", "BREATHMASK");
                 Ui.Field<ComboBox>(ff, "cmbType").Text = "Survival";
                 Ui.Field<NumericUpDown>(ff, "nupPrice").Value = 25;
                 ctlCategories cats = Ui.Field<ctlCategories>(ff, "catCats");
@@ -121,7 +115,7 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddForcePower>(ff =>
             {
-                Type(ff, "Move", "MOVE");
+                Ui.Type(ff, "Move", "MOVE");
                 PowerNode node = Ui.Field<PowerNode[,]>(ff, "Nodes")[0, 0];
                 Ui.Pick(node.cmbAbility, "Sense Control");
                 node.nudCost.Value = 10;
@@ -142,7 +136,7 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddSigAbility>(ff =>
             {
-                Type(ff, "Unmatched Pilot", "UNMATCHED");
+                Ui.Type(ff, "Unmatched Pilot", "UNMATCHED");
                 Ui.Field<DataGridView>(ff, "dvgCareers").Rows[0].Cells[0].Value = true;
                 Ui.Field<CheckBox>(ff, "chkCol2").Checked = true;
                 PowerNode node = Ui.Field<PowerNode[,]>(ff, "Nodes")[1, 1];

@@ -19,18 +19,6 @@ namespace SWCharGen.Tests
             data = new CharData();
         }
 
-        private static void Type(Form form, string name, string key)
-        {
-            Ui.Field<TextBox>(form, "txtName").Text = name;
-            Ui.Field<TextBox>(form, "txtKey").Text = key;
-        }
-
-        private static void Check(Form form, string grid, params string[] keys)
-        {
-            foreach (DataGridViewRow row in Ui.Field<DataGridView>(form, grid).Rows)
-                row.Cells[0].Value = keys.Contains(((DataItem)row.Tag).Key);
-        }
-
         [Fact]
         public void TalentEditorUpdatesATalentThenRefusesAnEmptyKeyOnTheSameForm()
         {
@@ -53,7 +41,7 @@ namespace SWCharGen.Tests
             {
                 Assert.False(Ui.Field<TextBox>(ff, "txtKey").ReadOnly);
                 Assert.Equal("Add", Ui.Field<ImageButton>(ff, "btnAdd").Text);
-                Type(ff, "Lucky", "");
+                Ui.Type(ff, "Lucky", "");
                 Ui.Click(ff, "btnAdd");
             });
             Ui.Answer(DialogResult.OK);
@@ -79,7 +67,7 @@ namespace SWCharGen.Tests
             frmAddMorality form = new frmAddMorality();
             Ui.On<frmAddMorality>(ff =>
             {
-                Type(ff, "Loyal", "LOYAL");
+                Ui.Type(ff, "Loyal", "LOYAL");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbWeak"), "Coward");
                 Ui.Click(ff, "btnAdd");
             });
@@ -106,7 +94,7 @@ namespace SWCharGen.Tests
             {
                 Assert.Equal(new List<string> { "FAME", "WEALTH" }, Ui.Field<DataGridView>(ff, "dvgSpecific").Rows.Cast<DataGridViewRow>()
                     .Where(rr => (bool)rr.Cells[0].Value).Select(rr => ((DataItem)rr.Tag).Key));
-                Check(ff, "dvgSpecific", "FAME");
+                Ui.Check(ff, "dvgSpecific", "FAME");
                 Ui.Click(ff, "btnAdd");
             });
             Motivation mot = Ui.Run(() => new frmAddMotivation().GetMotivation(data, null, "", ambition));
@@ -139,9 +127,9 @@ namespace SWCharGen.Tests
         {
             Ui.On<frmAddBaseOfOperations>(ff =>
             {
-                Type(ff, "Hideout", "HIDEOUT");
-                Check(ff, "dvgFoci", "MEDFOCUS");
-                Check(ff, "dvgUpgrades", "SECURITY");
+                Ui.Type(ff, "Hideout", "HIDEOUT");
+                Ui.Check(ff, "dvgFoci", "MEDFOCUS");
+                Ui.Check(ff, "dvgUpgrades", "SECURITY");
                 Ui.Click(ff, "btnAdd");
             });
             BaseOfOperation bo = Ui.Run(() => new frmAddBaseOfOperations().GetBase(data, null, "USERBASE1"));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SWCharGenLib;
 
 namespace SWCharGen.Tests
 {
@@ -114,6 +115,26 @@ namespace SWCharGen.Tests
             if (index < 0)
                 throw new ArgumentException("\"" + text + "\" is not offered");
             cmb.SelectedIndex = index;
+        }
+
+        /// <summary>
+        /// Types name and key into an editor's name and key fields.
+        /// </summary>
+        public static void Type(Form form, string name, string key)
+        {
+            Field<TextBox>(form, "txtName").Text = name;
+            Field<TextBox>(form, "txtKey").Text = key;
+        }
+
+        /// <summary>
+        /// Checks exactly the rows of a checked grid whose item has one of keys.
+        /// </summary>
+        public static void Check(Form form, string grid, params string[] keys)
+        {
+            foreach (DataGridViewRow row in Field<DataGridView>(form, grid).Rows)
+            {
+                row.Cells[0].Value = keys.Contains(((DataItem)row.Tag).Key);
+            }
         }
 
         private static void Restart()
