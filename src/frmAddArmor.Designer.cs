@@ -38,8 +38,8 @@ namespace SWCharGen
             this.catCats.Size = new System.Drawing.Size(280, 212);
             this.catCats.TabIndex = 4;
             // 
-            // frmAddArmor: the client size is set before the buttons are anchored, so that
-            // frmAddVehicle's wider form moves them with its right edge.
+            // frmAddArmor: the client size is set before the buttons are anchored, so that their
+            // Bottom and Right anchors are measured from this form's edges, not frmAddTalent's.
             // 
             this.ClientSize = new System.Drawing.Size(460, 390);
             this.txtName.Location = new System.Drawing.Point(150, 8);
