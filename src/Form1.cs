@@ -886,16 +886,14 @@ namespace SWCharGen
                 this.Top = bounds.Top;
             }
 
-            // Width and height are measured from the working area's size without subtracting its
-            // origin, which is exact only when that area starts at zero.
             if (this.Right > bounds.Right)
             {
-                this.Width = bounds.Width - this.Left;
+                this.Width = bounds.Right - this.Left;
             }
 
             if (this.Bottom > bounds.Bottom)
             {
-                this.Height = bounds.Height - this.Top;
+                this.Height = bounds.Bottom - this.Top;
             }
         }
         #endregion

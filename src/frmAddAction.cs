@@ -672,11 +672,11 @@ namespace SWCharGen
             }
             if (base.Right > workingArea.Right)
             {
-                base.Width = workingArea.Width - base.Left;
+                base.Width = workingArea.Right - base.Left;
             }
             if (base.Bottom > workingArea.Bottom)
             {
-                base.Height = workingArea.Height - base.Top;
+                base.Height = workingArea.Bottom - base.Top;
             }
         }
     }

@@ -74,9 +74,9 @@ namespace SWCharGen
             if (Top < work.Top)
                 Top = work.Top;
             if (Right > work.Right)
-                Width = work.Width - Left;
+                Width = work.Right - Left;
             if (Bottom > work.Bottom)
-                Height = work.Height - Top;
+                Height = work.Bottom - Top;
         }
     
         public ItemDescInfo GetAttachmentMod(CharData myData, IWin32Window parent, List<ItemDescInfo> existingDescInfo, string Type, ItemDescInfo existingMod = null, bool noQualities = false)

@@ -101,14 +101,13 @@ namespace SWCharGen
 
             if (this.Right > area.Right)
             {
-                // The form is shrunk to fit rather than moved. Width and height are measured from
-                // the working area's origin against Left and Top.
-                this.Width = area.Width - this.Left;
+                // The form is shrunk to fit rather than moved.
+                this.Width = area.Right - this.Left;
             }
 
             if (this.Bottom > area.Bottom)
             {
-                this.Height = area.Height - this.Top;
+                this.Height = area.Bottom - this.Top;
             }
         }
 
@@ -491,8 +490,8 @@ namespace SWCharGen
                         int uh = (nud.Bottom - cmb.Top);
 
                         // Centres the down link in the gap between this cell's bottom and the next
-                        // row. The next row starts 140 scaled pixels below this cell's top.
-                        shpDown.Top = cmb.Top + uh + (ScaleHeight(140) - uh) / 2 - shpDown.Height / 2;
+                        // row. The next row starts 120 scaled pixels below this cell's top.
+                        shpDown.Top = cmb.Top + uh + (ScaleHeight(120) - uh) / 2 - shpDown.Height / 2;
 
 
                         this.panTalents.Controls.Add(shpDown);

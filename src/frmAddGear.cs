@@ -78,10 +78,10 @@ namespace SWCharGen
 				Top = screenArea.Top;
 
 			if (Right > screenArea.Right)
-				Width = screenArea.Width - Left;
+				Width = screenArea.Right - Left;
 
 			if (Bottom > screenArea.Bottom)
-				Height = screenArea.Height - Top;
+				Height = screenArea.Bottom - Top;
 		}
 
 		/// <summary>

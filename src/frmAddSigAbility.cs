@@ -114,12 +114,12 @@ namespace SWCharGen
 
             if (this.Right > workingArea.Right)
             {
-                this.Width = workingArea.Width - this.Left;
+                this.Width = workingArea.Right - this.Left;
             }
 
             if (this.Bottom > workingArea.Bottom)
             {
-                this.Height = workingArea.Height - this.Top;
+                this.Height = workingArea.Bottom - this.Top;
             }
         }
 
@@ -352,11 +352,8 @@ namespace SWCharGen
                     {
                         string key = ((SigAbilityNode)myData.SigAbilityNodes[0]).Key;
                         row.Abilities.Add(key);
-                        // Row 0 adds four values on each of its four column passes, so it ends
-                        // with 16 spans and costs. Only the first four are read or overwritten,
-                        // since the later loop runs by Abilities.Count.
-                        row.AbilitySpan.AddRange(new List<int>() { 4, 0, 0, 0 });
-                        row.Costs.AddRange(new List<int>() { 30, 0, 0, 0 });
+                        row.AbilitySpan.Add(c == 0 ? 4 : 0);
+                        row.Costs.Add(c == 0 ? 30 : 0);
                     }
                     else
                     {
@@ -560,8 +557,8 @@ namespace SWCharGen
                         int mid = numCost.Bottom - cmb.Top;
 
                         // Centers the down arrow in the gap between this box's cost control and
-                        // the next row. The rows are 120 apart, and the cell's top margin is 20.
-                        down.Top = cmb.Top + mid + (ScaleHeight(120 + 20) - mid) / 2 - down.Height / 2;
+                        // the next row, which starts 120 below this box.
+                        down.Top = cmb.Top + mid + (ScaleHeight(120) - mid) / 2 - down.Height / 2;
 
                         panTalents.Controls.Add(down);
                         down.BringToFront();

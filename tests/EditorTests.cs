@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using SWCharGenLib;
 using SWCharGenCtlLib;
@@ -150,6 +152,32 @@ namespace SWCharGen.Tests
             Assert.Equal(new List<bool> { false, true, false, false }, sa.MatchingNodes);
             Assert.Equal(20, sa.AbilityRows[1].Costs[1]);
             Assert.True(sa.AbilityRows[1].Directions[1].Down && sa.AbilityRows[2].Directions[1].Up);
+        }
+
+        [Fact]
+        public void GearForcePowerAndSigAbilityEditorsShrinkToAWorkingAreaThatDoesNotStartAtZero()
+        {
+            // As with a taskbar docked at the left and top: the editors are larger than the area.
+            Rectangle area = new Rectangle(300, 200, 500, 300);
+            FieldInfo workarea = typeof(Screen).GetField("workarea", BindingFlags.Instance | BindingFlags.NonPublic);
+            Rectangle old = Screen.PrimaryScreen.WorkingArea;
+            workarea.SetValue(Screen.PrimaryScreen, area);
+            try
+            {
+                List<Rectangle> bounds = new List<Rectangle>();
+                Ui.On<frmAddGear>(ff => { bounds.Add(ff.Bounds); ff.Close(); });
+                Ui.Run(() => new frmAddGear().GetGear(data, null));
+                Ui.On<frmAddForcePower>(ff => { bounds.Add(ff.Bounds); ff.Close(); });
+                Ui.Run(() => new frmAddForcePower().GetForcePower(data, null));
+                Ui.On<frmAddSigAbility>(ff => { bounds.Add(ff.Bounds); ff.Close(); });
+                Ui.Run(() => new frmAddSigAbility().GetSigAbility(data, null));
+
+                Assert.Equal(new[] { area, area, area }, bounds);
+            }
+            finally
+            {
+                workarea.SetValue(Screen.PrimaryScreen, old);
+            }
         }
 
         [Fact]
