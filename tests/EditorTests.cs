@@ -65,10 +65,7 @@ namespace SWCharGen.Tests
             Ui.On<frmAddAction>(ff =>
             {
                 Ui.Type(ff, "Gain the Advantage", "GAIN");
-                foreach (DataGridViewRow row in Ui.Field<DataGridView>(ff, "dvgSkills").Rows)
-                {
-                    row.Cells[0].Value = ((Skill)row.Tag).Key == "GUNN";
-                }
+                Ui.Check(ff, "dvgSkills", "GUNN");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbSilLow"), "Silh 2");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbSilHigh"), "Silh 5");
                 Ui.Pick(Ui.Field<ComboBox>(ff, "cmbSpeedLow"), "Speed 4");
