@@ -1,7 +1,6 @@
 namespace SWCharGen
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -57,27 +56,27 @@ namespace SWCharGen
             }
             else
             {
-                int combo = this.GetCombo(this.cmbSilLow);
+                int low = this.GetCombo(this.cmbSilLow);
                 int high = this.GetCombo(this.cmbSilHigh);
                 // A range is rejected only when both ends are set and low is above high. If either
                 // end is "Unlimited" (-1), any value is allowed on the other end, and equal ends
                 // pass.
-                if ((combo != -1) && ((high != -1) && (combo > high)))
+                if ((low != -1) && ((high != -1) && (low > high)))
                 {
                     MessageBox.Show("The low value for silhouette must be lower than the high value", "Bad Silhouette Range", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    combo = this.GetCombo(this.cmbSpeedLow);
+                    low = this.GetCombo(this.cmbSpeedLow);
                     high = this.GetCombo(this.cmbSpeedHigh);
-                    if ((combo != -1) && ((high != -1) && (combo > high)))
+                    if ((low != -1) && ((high != -1) && (low > high)))
                     {
                         MessageBox.Show("The low value for speed must be lower than the high value", "Bad Speed Range", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
                         this.OK = true;
-                        base.Close();
+                        this.Close();
                     }
                 }
             }
@@ -85,7 +84,7 @@ namespace SWCharGen
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            base.Close();
+            this.Close();
         }
 
         private void CreateActionType(VehAction action)
@@ -116,15 +115,15 @@ namespace SWCharGen
             foreach (Skill skill in this.myData.Skills)
             {
                 DataGridViewRow row = this.dvgSkills.Rows[this.dvgSkills.Rows.Add()];
-                bool flag = false;
+                bool listed = false;
                 if (action != null)
                 {
-                    flag = action.Skills.Find(delegate(string ss)
+                    listed = action.Skills.Find(delegate(string ss)
                     {
                         return ss == skill.Key;
                     }) != null;
                 }
-                row.Cells[0].Value = flag;
+                row.Cells[0].Value = listed;
                 row.Cells[1].Value = skill.Name;
                 row.Tag = skill;
             }
@@ -142,12 +141,12 @@ namespace SWCharGen
 
         private int FormRealHeight()
         {
-            return base.ClientSize.Height;
+            return this.ClientSize.Height;
         }
 
         private int FormRealWidth()
         {
-            return base.ClientSize.Width;
+            return this.ClientSize.Width;
         }
 
         private string GetActionType()
@@ -194,7 +193,7 @@ namespace SWCharGen
             // Reset before showing the dialog, because only btnAdd_Click sets it to true. Any
             // other way of closing the form therefore returns null.
             this.OK = false;
-            base.ShowDialog(parent);
+            this.ShowDialog(parent);
             if (!this.OK)
             {
                 return null;
@@ -237,12 +236,12 @@ namespace SWCharGen
         {
             // The existing list is replaced, not merged with, so unchecked skills are dropped.
             action.Skills.Clear();
-            foreach (DataGridViewRow row in (IEnumerable) this.dvgSkills.Rows)
+            foreach (DataGridViewRow row in this.dvgSkills.Rows)
             {
                 if (Convert.ToBoolean(row.Cells[0].Value))
                 {
-                    Skill tag = row.Tag as Skill;
-                    action.Skills.Add(tag.Key);
+                    Skill skill = row.Tag as Skill;
+                    action.Skills.Add(skill.Key);
                 }
             }
         }
@@ -260,9 +259,9 @@ namespace SWCharGen
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style3 = new DataGridViewCellStyle();
+            DataGridViewCellStyle headerStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle rowHeaderStyle = new DataGridViewCellStyle();
             this.label4 = new Label();
             this.txtKey = new TextBox();
             this.label1 = new Label();
@@ -288,63 +287,63 @@ namespace SWCharGen
             this.chkActive = new CheckBox();
             this.cmbSource = new SourceControl();
             ((ISupportInitialize) this.dvgSkills).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.label4.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label4.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
-            this.label4.Location = new Point(8, 0x57);
+            this.label4.ForeColor = Color.FromArgb(118, 18, 19);
+            this.label4.Location = new Point(8, 87);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(130, 0x17);
-            this.label4.TabIndex = 0x3b;
+            this.label4.Size = new Size(130, 23);
+            this.label4.TabIndex = 59;
             this.label4.Text = "SOURCE:";
             this.label4.TextAlign = ContentAlignment.MiddleRight;
             this.txtKey.CharacterCasing = CharacterCasing.Upper;
             this.txtKey.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtKey.Location = new Point(0x94, 0x21);
+            this.txtKey.Location = new Point(148, 33);
             this.txtKey.Name = "txtKey";
-            this.txtKey.Size = new Size(0xaf, 0x17);
+            this.txtKey.Size = new Size(175, 23);
             this.txtKey.TabIndex = 1;
             this.label1.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
-            this.label1.Location = new Point(8, 0x21);
+            this.label1.ForeColor = Color.FromArgb(118, 18, 19);
+            this.label1.Location = new Point(8, 33);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(130, 0x17);
-            this.label1.TabIndex = 0x3a;
+            this.label1.Size = new Size(130, 23);
+            this.label1.TabIndex = 58;
             this.label1.Text = "ACTION KEY:";
             this.label1.TextAlign = ContentAlignment.MiddleRight;
             this.txtName.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtName.Location = new Point(0x94, 8);
+            this.txtName.Location = new Point(148, 8);
             this.txtName.Name = "txtName";
-            this.txtName.Size = new Size(0xaf, 0x17);
+            this.txtName.Size = new Size(175, 23);
             this.txtName.TabIndex = 0;
             this.label19.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label19.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
+            this.label19.ForeColor = Color.FromArgb(118, 18, 19);
             this.label19.Location = new Point(8, 8);
             this.label19.Name = "label19";
-            this.label19.Size = new Size(130, 0x17);
-            this.label19.TabIndex = 0x39;
+            this.label19.Size = new Size(130, 23);
+            this.label19.TabIndex = 57;
             this.label19.Text = "ACTION NAME:";
             this.label19.TextAlign = ContentAlignment.MiddleRight;
             this.cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbType.FlatStyle = FlatStyle.Flat;
             this.cmbType.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbType.FormattingEnabled = true;
-            this.cmbType.Location = new Point(0x94, 0x3b);
+            this.cmbType.Location = new Point(148, 59);
             this.cmbType.Name = "cmbType";
-            this.cmbType.Size = new Size(0xaf, 0x17);
+            this.cmbType.Size = new Size(175, 23);
             this.cmbType.TabIndex = 2;
             this.label6.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label6.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
-            this.label6.Location = new Point(8, 0x3b);
+            this.label6.ForeColor = Color.FromArgb(118, 18, 19);
+            this.label6.Location = new Point(8, 59);
             this.label6.Name = "label6";
-            this.label6.Size = new Size(130, 0x17);
-            this.label6.TabIndex = 0x3d;
+            this.label6.Size = new Size(130, 23);
+            this.label6.TabIndex = 61;
             this.label6.Text = "ACTION TYPE:";
             this.label6.TextAlign = ContentAlignment.MiddleRight;
             this.chkPilotOnly.AutoSize = true;
             this.chkPilotOnly.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.chkPilotOnly.Location = new Point(0x131, 0x9e);
+            this.chkPilotOnly.Location = new Point(305, 158);
             this.chkPilotOnly.Name = "chkPilotOnly";
-            this.chkPilotOnly.Size = new Size(0x59, 20);
+            this.chkPilotOnly.Size = new Size(89, 20);
             this.chkPilotOnly.TabIndex = 9;
             this.chkPilotOnly.Text = "Pilot Only";
             this.chkPilotOnly.UseVisualStyleBackColor = true;
@@ -352,65 +351,65 @@ namespace SWCharGen
             this.dvgSkills.AllowUserToDeleteRows = false;
             this.dvgSkills.AllowUserToResizeColumns = false;
             this.dvgSkills.AllowUserToResizeRows = false;
-            this.dvgSkills.BackgroundColor = Color.FromArgb(70, 0x52, 0x54);
+            this.dvgSkills.BackgroundColor = Color.FromArgb(70, 82, 84);
             this.dvgSkills.BorderStyle = BorderStyle.None;
             this.dvgSkills.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.dvgSkills.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
-            style.Alignment = DataGridViewContentAlignment.BottomLeft;
-            style.BackColor = Color.FromArgb(70, 0x52, 0x54);
-            style.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style.ForeColor = Color.White;
-            style.SelectionBackColor = Color.FromArgb(70, 0x52, 0x54);
-            style.SelectionForeColor = SystemColors.HighlightText;
-            style.WrapMode = DataGridViewTriState.True;
-            this.dvgSkills.ColumnHeadersDefaultCellStyle = style;
-            this.dvgSkills.ColumnHeadersHeight = 0x19;
+            headerStyle.Alignment = DataGridViewContentAlignment.BottomLeft;
+            headerStyle.BackColor = Color.FromArgb(70, 82, 84);
+            headerStyle.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            headerStyle.ForeColor = Color.White;
+            headerStyle.SelectionBackColor = Color.FromArgb(70, 82, 84);
+            headerStyle.SelectionForeColor = SystemColors.HighlightText;
+            headerStyle.WrapMode = DataGridViewTriState.True;
+            this.dvgSkills.ColumnHeadersDefaultCellStyle = headerStyle;
+            this.dvgSkills.ColumnHeadersHeight = 25;
             this.dvgSkills.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dvgSkills.ColumnHeadersVisible = false;
             this.dvgSkills.Columns.AddRange(new DataGridViewColumn[] { this.Column8, this.Column11 });
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = Color.FromArgb(70, 0x52, 0x54);
-            style2.Font = new Font("Candara", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style2.ForeColor = Color.White;
-            style2.SelectionBackColor = Color.FromArgb(70, 0x52, 0x54);
-            style2.SelectionForeColor = Color.White;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.dvgSkills.DefaultCellStyle = style2;
+            cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            cellStyle.BackColor = Color.FromArgb(70, 82, 84);
+            cellStyle.Font = new Font("Candara", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            cellStyle.ForeColor = Color.White;
+            cellStyle.SelectionBackColor = Color.FromArgb(70, 82, 84);
+            cellStyle.SelectionForeColor = Color.White;
+            cellStyle.WrapMode = DataGridViewTriState.False;
+            this.dvgSkills.DefaultCellStyle = cellStyle;
             this.dvgSkills.EnableHeadersVisualStyles = false;
-            this.dvgSkills.Location = new Point(12, 0x9e);
+            this.dvgSkills.Location = new Point(12, 158);
             this.dvgSkills.MultiSelect = false;
             this.dvgSkills.Name = "dvgSkills";
-            style3.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style3.SelectionBackColor = SystemColors.Highlight;
-            style3.SelectionForeColor = SystemColors.HighlightText;
-            style3.WrapMode = DataGridViewTriState.True;
-            this.dvgSkills.RowHeadersDefaultCellStyle = style3;
+            rowHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            rowHeaderStyle.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            rowHeaderStyle.SelectionBackColor = SystemColors.Highlight;
+            rowHeaderStyle.SelectionForeColor = SystemColors.HighlightText;
+            rowHeaderStyle.WrapMode = DataGridViewTriState.True;
+            this.dvgSkills.RowHeadersDefaultCellStyle = rowHeaderStyle;
             this.dvgSkills.RowHeadersVisible = false;
-            this.dvgSkills.RowTemplate.Height = 0x18;
+            this.dvgSkills.RowTemplate.Height = 24;
             this.dvgSkills.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dvgSkills.ShowEditingIcon = false;
-            this.dvgSkills.Size = new Size(0x110, 0x90);
+            this.dvgSkills.Size = new Size(272, 144);
             this.dvgSkills.TabIndex = 8;
             this.Column8.HeaderText = "Checked";
             this.Column8.Name = "Column8";
-            this.Column8.Width = 0x19;
+            this.Column8.Width = 25;
             this.Column11.HeaderText = "Skill";
             this.Column11.Name = "Column11";
-            this.Column11.Width = 0xe1;
+            this.Column11.Width = 225;
             this.label2.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label2.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
+            this.label2.ForeColor = Color.FromArgb(118, 18, 19);
             this.label2.Location = new Point(12, 130);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x110, 0x18);
-            this.label2.TabIndex = 0x44;
+            this.label2.Size = new Size(272, 24);
+            this.label2.TabIndex = 68;
             this.label2.Text = "ASSOCIATED SKILLS:";
             this.label2.TextAlign = ContentAlignment.MiddleLeft;
             this.label5.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label5.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
-            this.label5.Location = new Point(0x13c, 8);
+            this.label5.ForeColor = Color.FromArgb(118, 18, 19);
+            this.label5.Location = new Point(316, 8);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0xb8, 0x17);
+            this.label5.Size = new Size(184, 23);
             this.label5.TabIndex = 70;
             this.label5.Text = "SILHOUETTE LIMITS:";
             this.label5.TextAlign = ContentAlignment.MiddleRight;
@@ -420,12 +419,12 @@ namespace SWCharGen
             this.btnCancel.DisabledForeColor = Color.Silver;
             this.btnCancel.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnCancel.ForeColor = Color.White;
-            this.btnCancel.Image = (Image) Properties.Resources.GreenButton;
-            this.btnCancel.Location = new Point(0x1f8, 0x108);
+            this.btnCancel.Image = Properties.Resources.GreenButton;
+            this.btnCancel.Location = new Point(504, 264);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.PushedDown = false;
             this.btnCancel.Repeat = false;
-            this.btnCancel.Size = new Size(90, 0x22);
+            this.btnCancel.Size = new Size(90, 34);
             this.btnCancel.SubText = "";
             this.btnCancel.SubTextAlign = StringAlignment.Near;
             this.btnCancel.SubTextBottom = "";
@@ -436,17 +435,17 @@ namespace SWCharGen
             this.btnCancel.Text = "Cancel";
             this.btnCancel.TextAlign = StringAlignment.Center;
             this.btnAdd.BackColor = Color.Transparent;
-            this.btnAdd.DefaultImage = (Image) Properties.Resources.GreenButtonDefault;
+            this.btnAdd.DefaultImage = Properties.Resources.GreenButtonDefault;
             this.btnAdd.DialogResult = DialogResult.None;
             this.btnAdd.DisabledForeColor = Color.Silver;
             this.btnAdd.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnAdd.ForeColor = Color.White;
-            this.btnAdd.Image = (Image) Properties.Resources.GreenButton;
-            this.btnAdd.Location = new Point(410, 0x108);
+            this.btnAdd.Image = Properties.Resources.GreenButton;
+            this.btnAdd.Location = new Point(410, 264);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.PushedDown = false;
             this.btnAdd.Repeat = false;
-            this.btnAdd.Size = new Size(90, 0x22);
+            this.btnAdd.Size = new Size(90, 34);
             this.btnAdd.SubText = "";
             this.btnAdd.SubTextAlign = StringAlignment.Near;
             this.btnAdd.SubTextBottom = "";
@@ -460,105 +459,105 @@ namespace SWCharGen
             this.cmbSilLow.FlatStyle = FlatStyle.Flat;
             this.cmbSilLow.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbSilLow.FormattingEnabled = true;
-            this.cmbSilLow.Location = new Point(0x1f8, 8);
+            this.cmbSilLow.Location = new Point(504, 8);
             this.cmbSilLow.Name = "cmbSilLow";
-            this.cmbSilLow.Size = new Size(0x54, 0x17);
+            this.cmbSilLow.Size = new Size(84, 23);
             this.cmbSilLow.TabIndex = 4;
             this.cmbSilHigh.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSilHigh.FlatStyle = FlatStyle.Flat;
             this.cmbSilHigh.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbSilHigh.FormattingEnabled = true;
-            this.cmbSilHigh.Location = new Point(0x268, 8);
+            this.cmbSilHigh.Location = new Point(616, 8);
             this.cmbSilHigh.Name = "cmbSilHigh";
-            this.cmbSilHigh.Size = new Size(0x54, 0x17);
+            this.cmbSilHigh.Size = new Size(84, 23);
             this.cmbSilHigh.TabIndex = 5;
             this.label7.AutoSize = true;
             this.label7.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label7.Location = new Point(0x250, 12);
+            this.label7.Location = new Point(592, 12);
             this.label7.Name = "label7";
-            this.label7.Size = new Size(20, 0x10);
-            this.label7.TabIndex = 0x4e;
+            this.label7.Size = new Size(20, 16);
+            this.label7.TabIndex = 78;
             this.label7.Text = "to";
             this.label8.AutoSize = true;
             this.label8.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label8.Location = new Point(0x250, 40);
+            this.label8.Location = new Point(592, 40);
             this.label8.Name = "label8";
-            this.label8.Size = new Size(20, 0x10);
-            this.label8.TabIndex = 0x52;
+            this.label8.Size = new Size(20, 16);
+            this.label8.TabIndex = 82;
             this.label8.Text = "to";
             this.cmbSpeedHigh.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSpeedHigh.FlatStyle = FlatStyle.Flat;
             this.cmbSpeedHigh.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbSpeedHigh.FormattingEnabled = true;
-            this.cmbSpeedHigh.Location = new Point(0x268, 0x24);
+            this.cmbSpeedHigh.Location = new Point(616, 36);
             this.cmbSpeedHigh.Name = "cmbSpeedHigh";
-            this.cmbSpeedHigh.Size = new Size(0x54, 0x17);
+            this.cmbSpeedHigh.Size = new Size(84, 23);
             this.cmbSpeedHigh.TabIndex = 7;
             this.cmbSpeedLow.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSpeedLow.FlatStyle = FlatStyle.Flat;
             this.cmbSpeedLow.Font = new Font("Candara", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbSpeedLow.FormattingEnabled = true;
-            this.cmbSpeedLow.Location = new Point(0x1f8, 0x24);
+            this.cmbSpeedLow.Location = new Point(504, 36);
             this.cmbSpeedLow.Name = "cmbSpeedLow";
-            this.cmbSpeedLow.Size = new Size(0x54, 0x17);
+            this.cmbSpeedLow.Size = new Size(84, 23);
             this.cmbSpeedLow.TabIndex = 6;
             this.label9.Font = new Font("Arial Black", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label9.ForeColor = Color.FromArgb(0x76, 0x12, 0x13);
-            this.label9.Location = new Point(0x13c, 0x24);
+            this.label9.ForeColor = Color.FromArgb(118, 18, 19);
+            this.label9.Location = new Point(316, 36);
             this.label9.Name = "label9";
-            this.label9.Size = new Size(0xb8, 0x17);
-            this.label9.TabIndex = 0x4f;
+            this.label9.Size = new Size(184, 23);
+            this.label9.TabIndex = 79;
             this.label9.Text = "SPEED LIMITS:";
             this.label9.TextAlign = ContentAlignment.MiddleRight;
             this.chkActive.AutoSize = true;
             this.chkActive.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.chkActive.Location = new Point(0x131, 0xb8);
+            this.chkActive.Location = new Point(305, 184);
             this.chkActive.Name = "chkActive";
-            this.chkActive.Size = new Size(0xf4, 20);
+            this.chkActive.Size = new Size(244, 20);
             this.chkActive.TabIndex = 10;
             this.chkActive.Text = "Stays active for an amount of time";
             this.chkActive.UseVisualStyleBackColor = true;
-            this.cmbSource.Location = new Point(0x94, 0x57);
+            this.cmbSource.Location = new Point(148, 87);
             this.cmbSource.Name = "cmbSource";
-            this.cmbSource.Size = new Size(320, 0x19);
+            this.cmbSource.Size = new Size(320, 25);
             this.cmbSource.TabIndex = 3;
-            base.AcceptButton = this.btnAdd;
-            base.AutoScaleDimensions = new SizeF(96f, 96f);
-            base.AutoScaleMode = AutoScaleMode.Dpi;
-            base.CancelButton = this.btnCancel;
-            base.ClientSize = new Size(0x2c6, 0x138);
-            base.Controls.Add(this.cmbSource);
-            base.Controls.Add(this.chkActive);
-            base.Controls.Add(this.label8);
-            base.Controls.Add(this.cmbSpeedHigh);
-            base.Controls.Add(this.cmbSpeedLow);
-            base.Controls.Add(this.label9);
-            base.Controls.Add(this.label7);
-            base.Controls.Add(this.cmbSilHigh);
-            base.Controls.Add(this.cmbSilLow);
-            base.Controls.Add(this.btnCancel);
-            base.Controls.Add(this.btnAdd);
-            base.Controls.Add(this.label5);
-            base.Controls.Add(this.dvgSkills);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.chkPilotOnly);
-            base.Controls.Add(this.cmbType);
-            base.Controls.Add(this.label6);
-            base.Controls.Add(this.label4);
-            base.Controls.Add(this.txtKey);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.txtName);
-            base.Controls.Add(this.label19);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "frmAddAction";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AcceptButton = this.btnAdd;
+            this.AutoScaleDimensions = new SizeF(96f, 96f);
+            this.AutoScaleMode = AutoScaleMode.Dpi;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new Size(710, 312);
+            this.Controls.Add(this.cmbSource);
+            this.Controls.Add(this.chkActive);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.cmbSpeedHigh);
+            this.Controls.Add(this.cmbSpeedLow);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.cmbSilHigh);
+            this.Controls.Add(this.cmbSilLow);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.dvgSkills);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.chkPilotOnly);
+            this.Controls.Add(this.cmbType);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtKey);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.label19);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmAddAction";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Add or Modify Vehicle Actions";
             ((ISupportInitialize) this.dvgSkills).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
@@ -662,21 +661,21 @@ namespace SWCharGen
         private void ValidateFormSize()
         {
             Rectangle workingArea = Screen.GetWorkingArea(this);
-            if (base.Left < workingArea.Left)
+            if (this.Left < workingArea.Left)
             {
-                base.Left = workingArea.Left;
+                this.Left = workingArea.Left;
             }
-            if (base.Top < workingArea.Top)
+            if (this.Top < workingArea.Top)
             {
-                base.Top = workingArea.Top;
+                this.Top = workingArea.Top;
             }
-            if (base.Right > workingArea.Right)
+            if (this.Right > workingArea.Right)
             {
-                base.Width = workingArea.Right - base.Left;
+                this.Width = workingArea.Right - this.Left;
             }
-            if (base.Bottom > workingArea.Bottom)
+            if (this.Bottom > workingArea.Bottom)
             {
-                base.Height = workingArea.Bottom - base.Top;
+                this.Height = workingArea.Bottom - this.Top;
             }
         }
     }
