@@ -217,7 +217,7 @@ namespace SWCharGen
         {
             foreach (Control cont in layMainButtons.Controls)
             {
-                if (cont == (Control)sender)
+                if (cont == sender)
                 {
                     switch (cont.Name)
                     {
@@ -343,8 +343,7 @@ namespace SWCharGen
                 {
                     // Assumes every control in layMainButtons is an ImageButton; any other control
                     // type would make this cast throw.
-                    ImageButton imageButton = (ImageButton)cont;
-                    imageButton.PushedDown = false;
+                    ((ImageButton)cont).PushedDown = false;
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace SWCharGen {
                 return ww.Key == "USERWEAP" + this.count;
             }
 
-            public bool MatchesBase(BaseFocus ww) {
+            public bool MatchesBase(BaseOfOperation ww) {
                 // This differs from the base-upgrade test because the number follows the prefix
                 // directly. "USERBASE" + 3 is "USERBASE3", which never equals "USERBASEUP3".
                 return ww.Key == "USERBASE" + this.count;
@@ -33,7 +33,7 @@ namespace SWCharGen {
                 return ww.Key == "USERFOCUS" + this.count;
             }
 
-            public bool MatchesBaseUpgrade(BaseFocus ww) {
+            public bool MatchesBaseUpgrade(BaseUpgrade ww) {
                 return ww.Key == "USERBASEUP" + this.count;
             }
 
@@ -53,7 +53,7 @@ namespace SWCharGen {
                 return ww.Key == "USEROBLIG" + this.count;
             }
 
-            public bool MatchesDuty(Obligation ww) {
+            public bool MatchesDuty(Duty ww) {
                 return ww.Key == "USERDUTY" + this.count;
             }
 
@@ -105,13 +105,13 @@ namespace SWCharGen {
                 return ww.Key == "USERVP" + this.count;
             }
 
-            public bool MatchesSignatureAbility(VehPosition ww) {
+            public bool MatchesSignatureAbility(SigAbility ww) {
                 // As with the base prefixes, "USERSIGAB" + n cannot equal "USERSIGABNODE" + n,
                 // because the digits come before any "NODE" text.
                 return ww.Key == "USERSIGAB" + this.count;
             }
 
-            public bool MatchesSignatureAbilityNode(VehPosition ww) {
+            public bool MatchesSignatureAbilityNode(SigAbilityNode ww) {
                 return ww.Key == "USERSIGABNODE" + this.count;
             }
 

@@ -8,7 +8,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using StringEx = System.String; //need for StringEx.Format() to work.
 using System.CodeDom.Compiler;
 using Ionic.Zip;
 

@@ -143,7 +143,7 @@ namespace SWCharGen
                 theMod = new ItemDescInfo();
                 SetCount(null);
                 SetMods(theMod, existingDescInfo, Type);
-                ctlBoost.Initialize(myData, (List<DieModifier>)null);
+                ctlBoost.Initialize(myData, null);
                 ctlInnateSkills1.Initialize(myData, null);
             }
 

@@ -1,5 +1,3 @@
-#pragma warning disable 0219
-
 namespace SWCharGen
 {
     using System;
@@ -260,11 +258,8 @@ namespace SWCharGen
                 AbilityRow row = new AbilityRow();
                 for (int j = 0; j < 4; j++)
                 {
-                    Direction direction = new Direction();
-                    row.Directions.Add(direction);
-
-                    string key = "";
-                    row.Abilities.Add(key);
+                    row.Directions.Add(new Direction());
+                    row.Abilities.Add("");
                     row.AbilitySpan.Add(1);
                     row.Costs.Add(5);
                 }
@@ -272,7 +267,7 @@ namespace SWCharGen
                 pow.AbilityRows.Add(row);
             }
 
-            if (!(newOnly))
+            if (!newOnly)
             {
                 for (int r = 0; r < 5; r++)
                 {
@@ -295,10 +290,8 @@ namespace SWCharGen
                             // cell below. Row 4 has no down link, and column 3 has no right link.
                             if (r < 4 && node.doDown == true)
                             {
-                                Direction direction = row.Directions[c];
-                                direction.Down = true;
-                                direction = pow.AbilityRows[r + 1].Directions[c];
-                                direction.Up = true;
+                                row.Directions[c].Down = true;
+                                pow.AbilityRows[r + 1].Directions[c].Up = true;
                             }
 
                             // Right links set Right here and Left on the next column. Because both
@@ -306,10 +299,8 @@ namespace SWCharGen
                             // ability.
                             if (c < 3 && node.doRight == true)
                             {
-                                Direction direction = row.Directions[c];
-                                direction.Right = true;
-                                direction = pow.AbilityRows[r].Directions[c + 1];
-                                direction.Left = true;
+                                row.Directions[c].Right = true;
+                                pow.AbilityRows[r].Directions[c + 1].Left = true;
                             }
                         }
                     }
@@ -324,13 +315,6 @@ namespace SWCharGen
         /// </summary>
         private void FillNodes(ForcePower pow)
         {
-            List<ForceAbility> myAbilities = new List<ForceAbility>();
-
-            foreach (ForceAbility fabil in this.myData.ForceAbilities)
-            {
-                myAbilities.Add(fabil);
-            }
-
             for (int r = 0; r < 5; r++)
             {
                 for (int c = 0; c < 4; c++)

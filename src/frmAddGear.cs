@@ -211,25 +211,20 @@ namespace SWCharGen
 			Close();
 		}
 
-		private static Func<string, string> identity = delegate(string ss)
-		{
-			return ss;
-		};
-
 		/// <summary>
 		/// Collects each distinct gear type once, then sorts the list alphabetically for the combo
 		/// box.
 		/// </summary>
 		private void FillTypeCombo()
 		{
-			List<string> param = new List<string>();
+			List<string> types = new List<string>();
 			foreach (Gear gear in myData.Gear)
 			{
-				if (param.Find((s) => s == gear.Type) == null)
-					param.Add(gear.Type);
+				if (types.Find((s) => s == gear.Type) == null)
+					types.Add(gear.Type);
 			}
 			cmbType.Items.Clear();
-			cmbType.DataSource = param.OrderBy(identity).ToList();
+			cmbType.DataSource = types.OrderBy(ss => ss).ToList();
 		}
 
 		#region Windows Form Designer generated code

@@ -345,20 +345,17 @@ namespace SWCharGen
 
                 for (int c = 0; c < 4; c++)
                 {
-                    Direction dir = new Direction();
-                    row.Directions.Add(dir);
+                    row.Directions.Add(new Direction());
 
                     if (r == 0)
                     {
-                        string key = ((SigAbilityNode)myData.SigAbilityNodes[0]).Key;
-                        row.Abilities.Add(key);
+                        row.Abilities.Add(myData.SigAbilityNodes[0].Key);
                         row.AbilitySpan.Add(c == 0 ? 4 : 0);
                         row.Costs.Add(c == 0 ? 30 : 0);
                     }
                     else
                     {
-                        string key = ((SigAbilityNode)myData.SigAbilityNodes[1]).Key;
-                        row.Abilities.Add(key);
+                        row.Abilities.Add(myData.SigAbilityNodes[1].Key);
                         row.AbilitySpan.Add(1);
                         row.Costs.Add(r == 1 ? 10 : 15);
                     }
@@ -381,7 +378,7 @@ namespace SWCharGen
 
                         // A cell with no ability selected keeps its default values and adds no
                         // links.
-                        if (((SigAbilityNode)info.cmbAbility.SelectedItem) != null)
+                        if (info.cmbAbility.SelectedItem != null)
                         {
                             row.Abilities[c] = ((SigAbilityNode)info.cmbAbility.SelectedItem).Key;
                             row.AbilitySpan[c] = Convert.ToInt32(info.cmbSpan.SelectedItem);
@@ -391,18 +388,14 @@ namespace SWCharGen
                             // Left on the next column. Both sides of a link therefore agree.
                             if (r < 4 && info.doDown)
                             {
-                                Direction d = row.Directions[c];
-                                d.Down = true;
-                                d = sab.AbilityRows[r + 1].Directions[c];
-                                d.Up = true;
+                                row.Directions[c].Down = true;
+                                sab.AbilityRows[r + 1].Directions[c].Up = true;
                             }
 
                             if (c < 3 && info.doRight)
                             {
-                                Direction d = row.Directions[c];
-                                d.Right = true;
-                                d = sab.AbilityRows[r].Directions[c + 1];
-                                d.Left = true;
+                                row.Directions[c].Right = true;
+                                sab.AbilityRows[r].Directions[c + 1].Left = true;
                             }
                         }
                     }
@@ -412,12 +405,6 @@ namespace SWCharGen
 
         private void FillNodes(SigAbility sab)
         {
-            List<SigAbilityNode> temp = new List<SigAbilityNode>();
-            foreach (SigAbilityNode node in myData.SigAbilityNodes)
-            {
-                temp.Add(node);
-            }
-
             for (int aRow = 0; aRow < 3; aRow++)
             {
                 for (int aCol = 0; aCol < 4; aCol++)
@@ -625,7 +612,7 @@ namespace SWCharGen
                     // only partly filled. The full pass comes from the CheckAllNodes call at the
                     // end.
                     spancmb.SelectedItem = sab.AbilityRows[aRow].AbilitySpan[aCol];
-                    numCost.Value = (decimal)sab.AbilityRows[aRow].Costs[aCol];
+                    numCost.Value = sab.AbilityRows[aRow].Costs[aCol];
 
                     cmb.BringToFront();
                     spancmb.BringToFront();
