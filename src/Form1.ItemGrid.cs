@@ -356,17 +356,17 @@ namespace SWCharGen
         /// </summary>
         private void NewTable()
         {
-            IEnumerable<DataItem> oldList = GetCurrentList(false);
-            IEnumerable<DataItem> newList = GetCurrentList(true);
+            IEnumerable<DataItem> shownList = GetCurrentList(false);
+            IEnumerable<DataItem> customList = GetCurrentList(true);
 
             // Detached so that clearing and refilling rows doesn't run the selection, click and
             // double-click logic against a half-built grid. They are reattached only in the branch
-            // where oldList is not null.
+            // where shownList is not null.
             dvgItems.SelectionChanged -= dvgItems_SelectionChanged;
             dvgItems.DoubleClick -= dvgItems_DoubleClick;
             dvgItems.CellClick -= dvgItems_CellClick;
 
-            dvgItems.Tag = newList;
+            dvgItems.Tag = customList;
             DataGridViewColumn sortColumn = null;
             SortOrder sortOrder = SortOrder.None;
             DataGridViewRow selectedRow = null;
@@ -387,9 +387,9 @@ namespace SWCharGen
 
             selectedRow = null;
             dvgItems.Rows.Clear();
-            if (oldList != null)
+            if (shownList != null)
             {
-                foreach (DataItem theItem in oldList)
+                foreach (DataItem theItem in shownList)
                 {
                     // When chkDSAll is checked, only custom items are listed; stock items are
                     // hidden.
@@ -488,8 +488,8 @@ namespace SWCharGen
                 // Prefers the item with the same Key from the list stored in the grid's Tag, which
                 // may carry a fuller description than the row's own item. It falls back to the
                 // row's item when no key matches.
-                IEnumerable<DataItem> newList = dvgItems.Tag as IEnumerable<DataItem>;
-                var enumList = newList.ToList<DataItem>();
+                IEnumerable<DataItem> tagList = dvgItems.Tag as IEnumerable<DataItem>;
+                var enumList = tagList.ToList<DataItem>();
                 DataItem fullItem = enumList.Find(ii => ii.Key == selectedItem.Key);
 
                 if (fullItem == null)
@@ -566,9 +566,9 @@ namespace SWCharGen
                     btnAdd.Enabled = true;
                     if (dvgItems.SelectedRows.Count > 0)
                     {
-                        string key = dvgItems.SelectedRows[0].Cells[1].Value.ToString();
-                        IEnumerable<DataItem> oldList = dvgItems.Tag as IEnumerable<DataItem>;
-                        var enumList = oldList.ToList<DataItem>();
+                        string key = dvgItems.SelectedRows[0].Cells["itKey"].Value.ToString();
+                        IEnumerable<DataItem> tagList = dvgItems.Tag as IEnumerable<DataItem>;
+                        var enumList = tagList.ToList<DataItem>();
                         DataItem theItem = dvgItems.SelectedRows[0].Tag as DataItem;
                         btnModify.Enabled = true;
                         btnAdd.Enabled = true;
@@ -588,20 +588,20 @@ namespace SWCharGen
                         // Remove is allowed for a custom item only when it belongs to the current
                         // data set. For a stock item, it is allowed only when its key is found in
                         // the list stored in the grid's Tag.
-                        bool flag = false;
+                        bool canRemove = false;
                         if (theItem.Custom != DataItem.CustomType.NotCustom)
                         {
                             if (theItem.DataSet == DataSet)
                             {
-                                flag = true;
+                                canRemove = true;
                             }
                         }
                         else if (enumList != null && enumList.Find(ii => ii.Key == key) != null)
                         {
-                            flag = true;
+                            canRemove = true;
                         }
 
-                        if (flag)
+                        if (canRemove)
                         {
                             btnRemove.Enabled = true;
                         }

@@ -277,8 +277,8 @@ namespace SWCharGen
             string list = "";
             foreach (Motivation mot in AllData.Motivations)
             {
-                List<string> skills = mot.SpecificMotivations;
-                if (skills.Exists(skk => skk == key))
+                List<string> specMots = mot.SpecificMotivations;
+                if (specMots.Exists(skk => skk == key))
                 {
                     found = true;
                     list += "  - Motivation \"" + mot.Name + "\"\r\n";
@@ -404,8 +404,8 @@ namespace SWCharGen
             string list = "";
             foreach (BaseOfOperation sp in AllData.BaseOfOperations)
             {
-                List<string> foci = sp.AvailableUpgrades;
-                if (foci.Exists(skk => skk == key))
+                List<string> upgrades = sp.AvailableUpgrades;
+                if (upgrades.Exists(skk => skk == key))
                 {
                     found = true;
                     list += "  - Base of Operation \"" + sp.Name + "\"\r\n";
@@ -482,27 +482,24 @@ namespace SWCharGen
             for (int i = 0; i < up.Options.Count; i++)
             {
                 BaseUpgradeOption newOption = null;
+                var op = up.Options[i];
+                if (parUp != null)
                 {
-                    var op = up.Options[i];
-                    newOption = null;
-                    if (parUp != null)
+                    newOption = parUp.Options.Find(oo => oo.Name == op.Name);
+                    if (newOption != null)
                     {
-                        newOption = parUp.Options.Find(oo => oo.Name == op.Name);
-                        if (newOption != null)
-                        {
-                            op.Key = newOption.Key;
-                        }
-                        else
-                        {
-                            // Generated keys depend on list position, so reordering the options
-                            // changes the keys of options that have no match by name.
-                            op.Key = up.Key + "OP" + (i + 1).ToString();
-                        }
+                        op.Key = newOption.Key;
                     }
                     else
                     {
+                        // Generated keys depend on list position, so reordering the options
+                        // changes the keys of options that have no match by name.
                         op.Key = up.Key + "OP" + (i + 1).ToString();
                     }
+                }
+                else
+                {
+                    op.Key = up.Key + "OP" + (i + 1).ToString();
                 }
             }
         }
@@ -517,79 +514,71 @@ namespace SWCharGen
             for (int i = 0; i < sp.OptionChoices.Count; i++)
             {
                 OptionChoice newOC = null;
+                var oc = sp.OptionChoices[i];
+                if (parSp != null)
                 {
-                    var oc = sp.OptionChoices[i];
-                    newOC = null;
-                    if (parSp != null)
+                    newOC = parSp.OptionChoices.Find(oo => oo.Name == oc.Name);
+                    if (newOC != null)
                     {
-                        newOC = parSp.OptionChoices.Find(oo => oo.Name == oc.Name);
-                        if (newOC != null)
-                        {
-                            oc.Key = newOC.Key;
-                        }
-                        else
-                        {
-                            oc.Key = sp.Key + "CH" + (i + 1).ToString();
-                        }
+                        oc.Key = newOC.Key;
                     }
                     else
                     {
                         oc.Key = sp.Key + "CH" + (i + 1).ToString();
                     }
-                    for (int j = 0; j < oc.Options.Count; j++)
+                }
+                else
+                {
+                    oc.Key = sp.Key + "CH" + (i + 1).ToString();
+                }
+                for (int j = 0; j < oc.Options.Count; j++)
+                {
+                    Option newOp = null;
+                    var op = oc.Options[j];
+                    // Option keys are only inherited when their choice was matched by
+                    // name. Under an unmatched choice, every option gets a generated key.
+                    if (newOC != null)
                     {
-                        Option newOp = null;
+                        newOp = newOC.Options.Find(oo => oo.Name == op.Name);
+                        if (newOp != null)
                         {
-                            var op = oc.Options[j];
-                            // Option keys are only inherited when their choice was matched by
-                            // name. Under an unmatched choice, every option gets a generated key.
-                            if (newOC != null)
-                            {
-                                newOp = newOC.Options.Find(oo => oo.Name == op.Name);
-                                if (newOp != null)
-                                {
-                                    op.Key = newOp.Key;
-                                }
-                                else
-                                {
-                                    op.Key = oc.Key + "OP" + (j + 1).ToString();
-                                }
-                            }
-                            else
-                            {
-                                op.Key = oc.Key + "OP" + (j + 1).ToString();
-                            }
+                            op.Key = newOp.Key;
                         }
+                        else
+                        {
+                            op.Key = oc.Key + "OP" + (j + 1).ToString();
+                        }
+                    }
+                    else
+                    {
+                        op.Key = oc.Key + "OP" + (j + 1).ToString();
                     }
                 }
             }
             for (int i = 0; i < sp.SubSpeciesList.Count; i++)
             {
                 SubSpecies newSub = null;
+                var sub = sp.SubSpeciesList[i];
+                if (parSp != null)
                 {
-                    var sub = sp.SubSpeciesList[i];
-                    newSub = null;
-                    if (parSp != null)
+                    newSub = parSp.SubSpeciesList.Find(ss => ss.Name == sub.Name);
+                    if (newSub != null)
                     {
-                        newSub = parSp.SubSpeciesList.Find(ss => ss.Name == sub.Name);
-                        if (newSub != null)
-                        {
-                            sub.Key = newSub.Key;
-                        }
-                        else
-                        {
-                            sub.Key = sp.Key + "SUB" + (i + 1).ToString();
-                        }
+                        sub.Key = newSub.Key;
                     }
                     else
                     {
                         sub.Key = sp.Key + "SUB" + (i + 1).ToString();
                     }
-                    // The recursive call passes the matched parent subspecies, which may be null,
-                    // so a subspecies keeps keys only from its own namesake. This relies on
-                    // SubSpecies deriving from Species.
-                    CreateSpeciesOptionKeys(sub, newSub);
                 }
+                else
+                {
+                    sub.Key = sp.Key + "SUB" + (i + 1).ToString();
+                }
+                // The recursive call passes the matched parent subspecies, which may be null,
+                // so a subspecies keeps keys only from its own namesake. This relies on
+                // SubSpecies deriving from Species.
+                CreateSpeciesOptionKeys(sub, newSub);
             }
         }
 
@@ -685,14 +674,14 @@ namespace SWCharGen
                             }
                             var collData = GetCollection(dat);
                             var collMain = collData.ToList<DataItem>();
-                            var newItem = collMain.Find(aa => aa.Key == item.Key);
-                            if (newItem != null)
+                            var oldItem = collMain.Find(aa => aa.Key == item.Key);
+                            if (oldItem != null)
                             {
                                 // Remove is called by reflection for the same reason Add is in
                                 // UpdateWithDataSet. The instance taken from that collection is
                                 // passed so that reference-based removal finds it.
                                 var method = collData.GetType().GetMethod("Remove");
-                                method.Invoke(collData, new object[] { newItem });
+                                method.Invoke(collData, new object[] { oldItem });
                             }
                         }
                         dirty = true;
@@ -790,8 +779,8 @@ namespace SWCharGen
         /// </summary>
         private IEnumerable<DataItem> GetCurrentList(bool forSave = false)
         {
-            ImageButton pba = GetCurrentButton();
-            if (pba == null)
+            ImageButton button = GetCurrentButton();
+            if (button == null)
             {
                 return null;
             }
@@ -821,12 +810,12 @@ namespace SWCharGen
         /// </summary>
         private IEnumerable<DataItem> GetCollection(CharData data)
         {
-            ImageButton pba = GetCurrentButton();
-            if (pba == null)
+            ImageButton button = GetCurrentButton();
+            if (button == null)
             {
                 return null;
             }
-            switch (pba.Name)
+            switch (button.Name)
             {
                 case "btnMainArmor":
                     return data.Armor;

@@ -16,7 +16,7 @@ namespace SWCharGen
 			// Nothing happens when no row is selected; only the first selected row is acted on.
 			if (dvgItems.SelectedRows.Count > 0)
 			{
-				ImageButton s = GetCurrentButton();
+				ImageButton mainButton = GetCurrentButton();
 				var data = dvgItems.Tag as IEnumerable<DataItem>;
 				DataItem item = dvgItems.SelectedRows[0].Tag as DataItem;
 				string text = "";
@@ -35,51 +35,51 @@ namespace SWCharGen
 						// In this case, we need to check to make sure that no member of this type is using this item.  If it
 						// is, we will reject the deletion and instead inform the user that they need to either switch out that item,
 						// or alternately, revert the item
-						if (s == btnMainBaseFoci && CheckForBaseFoci(item.Key))
+						if (mainButton == btnMainBaseFoci && CheckForBaseFoci(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainBaseUpgrade && CheckForBaseUpgrades(item.Key))
+						if (mainButton == btnMainBaseUpgrade && CheckForBaseUpgrades(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainSigAbNode && CheckForSigAbilityNodes(item.Key))
+						if (mainButton == btnMainSigAbNode && CheckForSigAbilityNodes(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainCareers && CheckForCareers(item.Key))
+						if (mainButton == btnMainCareers && CheckForCareers(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainSkills && CheckForSkills(item.Key))
+						if (mainButton == btnMainSkills && CheckForSkills(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainSpecializations && CheckForSpecs(item.Key))
+						if (mainButton == btnMainSpecializations && CheckForSpecs(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainTalents && CheckForTalents(item.Key))
+						if (mainButton == btnMainTalents && CheckForTalents(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainSpecMot && CheckForSpecificMotivations(item.Key))
+						if (mainButton == btnMainSpecMot && CheckForSpecificMotivations(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainWeapons && CheckForWeapons(item.Key))
+						if (mainButton == btnMainWeapons && CheckForWeapons(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainForceAbilities && CheckForForceAbilities(item.Key))
+						if (mainButton == btnMainForceAbilities && CheckForForceAbilities(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainAction && CheckForActions(item.Key))
+						if (mainButton == btnMainAction && CheckForActions(item.Key))
 						{
 							return;
 						}
-						if (s == btnMainMorality && CheckForMorality(item))
+						if (mainButton == btnMainMorality && CheckForMorality(item))
 						{
 							return;
 						}
@@ -95,10 +95,10 @@ namespace SWCharGen
 						{
 							// at this point we need to ask the user whether they want just the description, or
 							// to remove it entirely.  The Yes = Pay attention to description, no = remove entirely, cancel = cancel opertion
-							string xx = "Wound you like to just use the description of this custom item, or revert it completely to base? Click Yes to keep description, No to revert, Cancel to cancel operation";
+							string message = "Wound you like to just use the description of this custom item, or revert it completely to base? Click Yes to keep description, No to revert, Cancel to cancel operation";
 							// The default button is No, so pressing Enter reverts the item fully
 							// instead of keeping the description.
-							var result = MessageBox.Show(xx, "Revert Item", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+							var result = MessageBox.Show(message, "Revert Item", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 							if (result == DialogResult.Cancel)
 							{
 								// Merely return from the function so that they can cancel out of the operation
@@ -132,7 +132,7 @@ namespace SWCharGen
 
 					// Re-running the section's button click rebuilds the grid from the changed
 					// data.
-					MainButtonClick(s, new EventArgs());
+					MainButtonClick(mainButton, new EventArgs());
 					dirty = true;
 					CheckButtons();
 				}

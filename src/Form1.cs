@@ -561,7 +561,7 @@ namespace SWCharGen
             {
                 string ds = cmbDataSet.SelectedValue as string;
                 string dir = "";
-                string dir2 = "";
+                string dirInZip = "";
                 SaveFileDialog d = new SaveFileDialog();
                 // Index 0 exports the whole DataCustom folder under its own name; any other index
                 // exports one set under a "DataSet_<name>" root, which is the layout the import
@@ -569,14 +569,14 @@ namespace SWCharGen
                 if (cmbDataSet.SelectedIndex != 0)
                 {
                     dir = Path.Combine("DataCustom", "DataSet_" + ds);
-                    dir2 = "DataSet_" + ds;
+                    dirInZip = "DataSet_" + ds;
                     d.Title = "Export Data Set " + ds;
                 }
                 else
                 {
                     ds = "DataCustom";
                     dir = "DataCustom";
-                    dir2 = "DataCustom";
+                    dirInZip = "DataCustom";
                     d.Title = "Export All Custom Data";
                 }
                 // The timestamp in the default file name keeps repeated exports apart, e.g.
@@ -588,7 +588,7 @@ namespace SWCharGen
                 {
                     using (ZipFile zip = new ZipFile())
                     {
-                        zip.AddDirectory(dir, dir2);
+                        zip.AddDirectory(dir, dirInZip);
                         zip.Save(d.FileName);
                         try
                         {

@@ -98,9 +98,9 @@ namespace SWCharGen
         /// The choices are fixed (DropDownList), and the panel is disabled when there is nothing to
         /// pick from.
         /// </summary>
-        public void Initialize(CharData data, ItemAttachment item, LimitTypes typeLimit)
+        public void Initialize(CharData data, ItemAttachment attach, LimitTypes typeLimit)
         {
-            this.attach = item;
+            this.attach = attach;
             this.data = data;
             this.limType = typeLimit;
 
@@ -454,9 +454,9 @@ namespace SWCharGen
 
             // Gathers the distinct categories used across every source item. Duplicates are
             // removed by exact, case-sensitive match.
-            foreach (ModdableItem wep in sourceList)
+            foreach (ModdableItem sourceItem in sourceList)
             {
-                foreach (string cat in wep.Categories)
+                foreach (string cat in sourceItem.Categories)
                 {
                     if (catList.Find((cc) => cc == cat) == null)
                         catList.Add(cat);
@@ -501,19 +501,19 @@ namespace SWCharGen
                 return;
             }
 
-            bool ok = false;
+            bool listed = false;
 
             foreach (DataGridViewRow row in this.dvgCategories.Rows)
             {
                 if ((string)row.Cells[0].Value == text)
                 {
-                    ok = true;
+                    listed = true;
                     break;
                 }
             }
 
             //IF ALREADY HAVE IT? DISABLE ADD
-            if (ok)
+            if (listed)
                 btnAdd.Enabled = false;
             else btnAdd.Enabled = true;
         }

@@ -79,18 +79,18 @@ namespace SWCharGen
                 Height = work.Bottom - Top;
         }
     
-        public ItemDescInfo GetAttachmentMod(CharData myData, IWin32Window parent, List<ItemDescInfo> existingDescInfo, string Type, ItemDescInfo existingMod = null, bool noQualities = false)
+        public ItemDescInfo GetAttachmentMod(CharData myData, IWin32Window parent, List<ItemDescInfo> existingDescInfo, string type, ItemDescInfo existingMod = null, bool noQualities = false)
         {
             this.myData = myData;
             modList = existingDescInfo;
             theMod = existingMod;
-            theType = Type;
+            theType = type;
             this.noQualities = noQualities;
 
             // For vehicles the die modifier control is hidden and the bottom panel moves up to 10
             // scaled pixels below chkRanked, shrinking the form by the same amount so no empty
             // band remains.
-            if (Type == "Vehicle")
+            if (type == "Vehicle")
             {
                 ctlBoost.Visible = false;
                 // ScaleHeight is used because designer offsets are at 96 DPI while control
@@ -129,7 +129,7 @@ namespace SWCharGen
                 txtDescription.Text = existingMod.MiscDesc;
                 // SetMods must run before SetCount, because SetCount reads the current combo
                 // selection through GetMod to decide whether the replace flag applies.
-                SetMods(existingMod, existingDescInfo, Type);
+                SetMods(existingMod, existingDescInfo, type);
                 SetCount(existingMod);
                 chkCareer.Checked = existingMod.SkillIsCareer;
                 chkRanked.Checked = existingMod.SkillIsRanked;
@@ -142,7 +142,7 @@ namespace SWCharGen
             {
                 theMod = new ItemDescInfo();
                 SetCount(null);
-                SetMods(theMod, existingDescInfo, Type);
+                SetMods(theMod, existingDescInfo, type);
                 ctlBoost.Initialize(myData, null);
                 ctlInnateSkills1.Initialize(myData, null);
             }
@@ -378,28 +378,28 @@ namespace SWCharGen
                     List<string> types = id.Type.Split(',').ToList<String>();
                     if (id.Type.Length > 0 && !types.Exists(ss => ss == type))
                         continue;
-                    bool theMod = false;
+                    bool shown = false;
                     if (chkAll.Checked)
-                        theMod = true;
+                        shown = true;
                     else
                     {
                         if (chkCharacteristics.Checked && id.IsCharacteristic)
-                            theMod = true;
+                            shown = true;
                         if (chkOther.Checked && !id.IsCharacteristic && !id.IsQuality && !id.IsSkill && !id.IsTalent)
-                            theMod = true;
+                            shown = true;
                         if (chkQualities.Checked && id.IsQuality)
-                            theMod = true;
+                            shown = true;
                         if (chkSkills.Checked && id.IsSkill)
-                            theMod = true;
+                            shown = true;
                         if (chkTalents.Checked && id.IsTalent)
-                            theMod = true;
+                            shown = true;
                     }
 
                     // noQualities overrides every category filter, including All.
                     if (noQualities && id.IsQuality)
-                        theMod = false;
+                        shown = false;
 
-                    if (theMod)
+                    if (shown)
                         modDescList.Add(id);
                 }
             }

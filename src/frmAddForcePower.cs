@@ -353,25 +353,25 @@ namespace SWCharGen
                     node.cmbAbility = cmb;
 
                     // Span Label
-                    Label label = new Label();
-                    label.AutoSize = true;
-                    label.Size = new Size(1, 1);
-                    label.Text = "SPAN:";
-                    label.Font = new Font("Arial Black", 8F);
-                    label.ForeColor = Color.FromArgb(118, 18, 19);
-                    label.BackColor = Color.Transparent;
+                    Label lblSpan = new Label();
+                    lblSpan.AutoSize = true;
+                    lblSpan.Size = new Size(1, 1);
+                    lblSpan.Text = "SPAN:";
+                    lblSpan.Font = new Font("Arial Black", 8F);
+                    lblSpan.ForeColor = Color.FromArgb(118, 18, 19);
+                    lblSpan.BackColor = Color.Transparent;
 
-                    label.Left = cmb.Left;
-                    label.Top = cmb.Bottom + ScaleHeight(4);
+                    lblSpan.Left = cmb.Left;
+                    lblSpan.Top = cmb.Bottom + ScaleHeight(4);
 
-                    node.lblSpan = label;
+                    node.lblSpan = lblSpan;
 
                     // Span
                     ComboBox cmbSpan = new ComboBox();
                     cmbSpan.Font = new System.Drawing.Font("Candara", 10F);
                     cmbSpan.DropDownStyle = ComboBoxStyle.DropDownList;
                     cmbSpan.FlatStyle = FlatStyle.Flat;
-                    cmbSpan.Left = label.Right + ScaleWidth(4);
+                    cmbSpan.Left = lblSpan.Right + ScaleWidth(4);
                     cmbSpan.Top = cmb.Bottom + ScaleWidth(4);
                     cmbSpan.Width = ScaleWidth(20);
                     cmbSpan.Height = ScaleHeight(12);
@@ -388,18 +388,18 @@ namespace SWCharGen
                     node.cmbSpan = cmbSpan;
 
                     // Cost Label
-                    Label cost = new Label();
-                    cost.AutoSize = true;
-                    cost.Size = new Size(1, 1);
-                    cost.Text = "COST:";
-                    cost.Font = new Font("Arial Black", 8F);
-                    cost.ForeColor = Color.FromArgb(118, 18, 19);
-                    cost.BackColor = Color.Transparent;
+                    Label lblCost = new Label();
+                    lblCost.AutoSize = true;
+                    lblCost.Size = new Size(1, 1);
+                    lblCost.Text = "COST:";
+                    lblCost.Font = new Font("Arial Black", 8F);
+                    lblCost.ForeColor = Color.FromArgb(118, 18, 19);
+                    lblCost.BackColor = Color.Transparent;
 
-                    cost.Left = cmb.Left;
-                    cost.Top = label.Bottom + ScaleHeight(4);
+                    lblCost.Left = cmb.Left;
+                    lblCost.Top = lblSpan.Bottom + ScaleHeight(4);
 
-                    node.lblCost = cost;
+                    node.lblCost = lblCost;
 
                     // Cost
                     NumericUpDown nud = new NumericUpDown();
@@ -407,8 +407,8 @@ namespace SWCharGen
                     nud.Minimum = 0;
                     nud.Maximum = 50;
                     nud.Increment = 5;
-                    nud.Left = cost.Right + ScaleWidth(4);
-                    nud.Top = cost.Top;
+                    nud.Left = lblCost.Right + ScaleWidth(4);
+                    nud.Top = lblCost.Top;
 
                     node.nudCost = nud;
 
@@ -471,11 +471,11 @@ namespace SWCharGen
                         shpDown.Left = cmb.Left + (cmb.Width / 2 - ScaleWidth(7));
                         shpDown.DoubleClick = false;
 
-                        int uh = (nud.Bottom - cmb.Top);
+                        int cellHeight = (nud.Bottom - cmb.Top);
 
                         // Centres the down link in the gap between this cell's bottom and the next
                         // row. The next row starts 120 scaled pixels below this cell's top.
-                        shpDown.Top = cmb.Top + uh + (ScaleHeight(120) - uh) / 2 - shpDown.Height / 2;
+                        shpDown.Top = cmb.Top + cellHeight + (ScaleHeight(120) - cellHeight) / 2 - shpDown.Height / 2;
 
 
                         this.panTalents.Controls.Add(shpDown);
@@ -513,25 +513,25 @@ namespace SWCharGen
 
                     this.panTalents.Controls.Add(cmb);
                     this.panTalents.Controls.Add(cmbSpan);
-                    this.panTalents.Controls.Add(label);
-                    this.panTalents.Controls.Add(cost);
+                    this.panTalents.Controls.Add(lblSpan);
+                    this.panTalents.Controls.Add(lblCost);
                     this.panTalents.Controls.Add(nud);
                     this.panTalents.Controls.Add(shp);
 
                     // Locations
-                    label.Left = cmb.Left;
-                    label.Top = cmb.Bottom + ScaleHeight(4);
+                    lblSpan.Left = cmb.Left;
+                    lblSpan.Top = cmb.Bottom + ScaleHeight(4);
 
                     cmbSpan.Width = ScaleWidth(50);
-                    cmbSpan.Top = label.Top;
-                    cmbSpan.Left = label.Right + ScaleWidth(4);
+                    cmbSpan.Top = lblSpan.Top;
+                    cmbSpan.Left = lblSpan.Right + ScaleWidth(4);
 
-                    cost.Top = label.Bottom + ScaleHeight(4);
-                    cost.Left = label.Left;
+                    lblCost.Top = lblSpan.Bottom + ScaleHeight(4);
+                    lblCost.Left = lblSpan.Left;
 
                     nud.Width = ScaleWidth(50);
-                    nud.Top = cost.Top;
-                    nud.Left = cost.Right + ScaleWidth(4);
+                    nud.Top = lblCost.Top;
+                    nud.Left = lblCost.Right + ScaleWidth(4);
 
                     shp.Left = cmb.Left - ScaleWidth(2);
                     shp.Top = cmb.Top - ScaleWidth(2);
@@ -548,8 +548,8 @@ namespace SWCharGen
 
                     cmb.BringToFront();
                     cmbSpan.BringToFront();
-                    cost.BringToFront();
-                    label.BringToFront();
+                    lblCost.BringToFront();
+                    lblSpan.BringToFront();
                     nud.BringToFront();
 
                     Nodes[r, c] = node;

@@ -44,8 +44,8 @@ namespace SWCharGen
         void frmAddSigAbility_MouseWheel(object sender, MouseEventArgs e)
         {
             // forward mouse wheel scrolling to the talents panel
-            var x = panTalents.GetType().GetMethod("OnMouseWheel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            x.Invoke(this.panTalents, new Object[] { e } ); // this is the ".OnMouseWheel(e)"
+            var mi = panTalents.GetType().GetMethod("OnMouseWheel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            mi.Invoke(this.panTalents, new Object[] { e } ); // this is the ".OnMouseWheel(e)"
         }
 
         /// <summary>
@@ -433,22 +433,22 @@ namespace SWCharGen
                     node.cmbAbility = cmb;
 
                     // create span captions and combobox
-                    Label span = new Label();
-                    span.AutoSize = true;
-                    span.Size = new Size(1, 1);
-                    span.Text = "SPAN:";
-                    span.Font = new Font("Arial Black", 8);
-                    span.ForeColor = Color.FromArgb(118, 18, 19);
-                    span.BackColor = Color.Transparent;
-                    span.Left = cmb.Left;
-                    span.Top = cmb.Bottom + ScaleHeight(4);
-                    node.lblSpan = span;
+                    Label lblSpan = new Label();
+                    lblSpan.AutoSize = true;
+                    lblSpan.Size = new Size(1, 1);
+                    lblSpan.Text = "SPAN:";
+                    lblSpan.Font = new Font("Arial Black", 8);
+                    lblSpan.ForeColor = Color.FromArgb(118, 18, 19);
+                    lblSpan.BackColor = Color.Transparent;
+                    lblSpan.Left = cmb.Left;
+                    lblSpan.Top = cmb.Bottom + ScaleHeight(4);
+                    node.lblSpan = lblSpan;
 
                     ComboBox spancmb = new ComboBox();
                     spancmb.Font = new Font("Candara", 10);
                     spancmb.DropDownStyle = ComboBoxStyle.DropDownList;
                     spancmb.FlatStyle = FlatStyle.Flat;
-                    spancmb.Left = span.Right + ScaleWidth(4);
+                    spancmb.Left = lblSpan.Right + ScaleWidth(4);
                     spancmb.Top = cmb.Bottom + ScaleWidth(4);
                     spancmb.Width = ScaleWidth(20);
                     spancmb.Height = ScaleHeight(12);
@@ -470,7 +470,7 @@ namespace SWCharGen
                     lblCost.ForeColor = Color.FromArgb(118, 18, 19);
                     lblCost.BackColor = Color.Transparent;
                     lblCost.Left = cmb.Left;
-                    lblCost.Top = span.Bottom + ScaleHeight(4);
+                    lblCost.Top = lblSpan.Bottom + ScaleHeight(4);
                     node.lblCost = lblCost;
 
                     NumericUpDown numCost = new NumericUpDown();
@@ -541,11 +541,11 @@ namespace SWCharGen
 
                         down.Left = cmb.Left + (cmb.Width / 2 - ScaleWidth(7));
                         down.DoubleClick = false;
-                        int mid = numCost.Bottom - cmb.Top;
+                        int cellHeight = numCost.Bottom - cmb.Top;
 
                         // Centers the down arrow in the gap between this box's cost control and
                         // the next row, which starts 120 below this box.
-                        down.Top = cmb.Top + mid + (ScaleHeight(120) - mid) / 2 - down.Height / 2;
+                        down.Top = cmb.Top + cellHeight + (ScaleHeight(120) - cellHeight) / 2 - down.Height / 2;
 
                         panTalents.Controls.Add(down);
                         down.BringToFront();
@@ -577,7 +577,7 @@ namespace SWCharGen
 
                     panTalents.Controls.Add(cmb);
                     panTalents.Controls.Add(spancmb);
-                    panTalents.Controls.Add(span);
+                    panTalents.Controls.Add(lblSpan);
                     panTalents.Controls.Add(lblCost);
                     panTalents.Controls.Add(numCost);
                     panTalents.Controls.Add(box);
@@ -585,14 +585,14 @@ namespace SWCharGen
                     // Set again after the controls are added, because AutoSize labels only take
                     // their real width then. Without this, spancmb and numCost would be placed
                     // from the 1×1 placeholder size.
-                    span.Left = cmb.Left;
-                    span.Top = cmb.Bottom + ScaleHeight(4);
+                    lblSpan.Left = cmb.Left;
+                    lblSpan.Top = cmb.Bottom + ScaleHeight(4);
                     spancmb.Width = ScaleWidth(50);
-                    spancmb.Top = span.Top;
-                    spancmb.Left = span.Right + ScaleWidth(4);
+                    spancmb.Top = lblSpan.Top;
+                    spancmb.Left = lblSpan.Right + ScaleWidth(4);
 
-                    lblCost.Top = span.Bottom + ScaleHeight(4);
-                    lblCost.Left = span.Left;
+                    lblCost.Top = lblSpan.Bottom + ScaleHeight(4);
+                    lblCost.Left = lblSpan.Left;
                     numCost.Width = ScaleWidth(50);
                     numCost.Top = lblCost.Top;
                     numCost.Left = lblCost.Right + ScaleWidth(4);
@@ -617,7 +617,7 @@ namespace SWCharGen
                     cmb.BringToFront();
                     spancmb.BringToFront();
                     lblCost.BringToFront();
-                    span.BringToFront();
+                    lblSpan.BringToFront();
                     numCost.BringToFront();
 
                     // Stored after the controls are built, so CheckAllNodes calls made during
