@@ -482,8 +482,7 @@ namespace SWCharGen
         {
             if (dvgItems.SelectedRows.Count > 0)
             {
-                DataGridViewRow tempRow = dvgItems.SelectedRows[0];
-                DataItem selectedItem = (DataItem)tempRow.Tag;
+                DataItem selectedItem = (DataItem)dvgItems.SelectedRows[0].Tag;
 
                 // Prefers the item with the same Key from the list stored in the grid's Tag, which
                 // may carry a fuller description than the row's own item. It falls back to the
